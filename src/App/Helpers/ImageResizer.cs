@@ -1,0 +1,437 @@
+namespace App.Helpers
+{
+	/// <summary>
+	/// Static helpers that turn a target size in pixels, percent, inches, centimetres, millimetres
+	/// or points into a new bitmap, plus one-value conversions between pixels and each unit using
+	/// the image's own DPI.
+	/// </summary>
+	internal class ImageResizer
+	{
+		public ImageResizer()
+		{
+		}
+
+		/// <summary>
+		/// Only the first set unit flag is honoured, in the order pixels, percent, inches,
+		/// centimetres, millimetres, points. A target of zero or less means "derive from the other
+		/// side". If no flag matches, or both sides are zero or less, the input bitmap itself is
+		/// returned, not a copy.
+		/// </summary>
+		public static System.Drawing.Bitmap ResizeImage(System.Drawing.Bitmap image, float targetWidth, float targetHeight, bool keepAspectRatio, bool unitPixels, bool unitPercent, bool unitInches, bool unitCentimeters, bool unitMillimeters, bool unitPoints, bool useCustomRatio, float customRatio)
+		{
+			// Width over height, so a 400x200 image gives 2.0; missing widths are height*ratio and
+			// missing heights are width/ratio.
+			float aspectRatio = (float)image.Width / (float)image.Height;
+			bool overrideRatio = useCustomRatio;
+			if (overrideRatio)
+			{
+				aspectRatio = customRatio;
+				// A forced ratio turns off uniform scaling, so in percent mode the two sides are
+				// scaled independently.
+				keepAspectRatio = false;
+			}
+			bool inPixels = unitPixels;
+			if (inPixels)
+			{
+				bool applyCustomRatio = useCustomRatio;
+				if (applyCustomRatio)
+				{
+					aspectRatio = customRatio;
+				}
+				bool bothGiven = targetWidth > 0f && targetHeight > 0f;
+				if (bothGiven)
+				{
+					// When both sides are given, the ratio is ignored entirely and the image may
+					// be stretched.
+					return ImageResizer.CreateResizedBitmap(image, (int)targetWidth, (int)targetHeight);
+				}
+				bool widthMissing = targetWidth <= 0f;
+				if (widthMissing)
+				{
+					int scaledWidth = (int)(targetHeight * aspectRatio);
+					return ImageResizer.CreateResizedBitmap(image, scaledWidth, (int)targetHeight);
+				}
+				bool heightMissing = targetHeight <= 0f;
+				if (heightMissing)
+				{
+					// With ratio 2.0 and width 300, the height is 150. Casting truncates, so 301/2
+					// gives 150, not 151.
+					int scaledHeight = (int)((float)targetWidth / aspectRatio);
+					return ImageResizer.CreateResizedBitmap(image, (int)targetWidth, scaledHeight);
+				}
+			}
+			else
+			{
+				bool inPercent = unitPercent;
+				if (inPercent)
+				{
+					bool applyCustomRatio = useCustomRatio;
+					if (applyCustomRatio)
+					{
+						aspectRatio = customRatio;
+						keepAspectRatio = false;
+					}
+					bool uniformScale = keepAspectRatio;
+					if (uniformScale)
+					{
+						// Uniform percent uses one value for both axes, with width taking
+						// precedence. If neither is above zero, execution falls through and the
+						// original image is returned.
+						bool widthGiven = targetWidth > 0f;
+						if (widthGiven)
+						{
+							return ImageResizer.ScaleByPercent(image, (float)targetWidth, (float)targetWidth);
+						}
+						bool heightGiven = targetHeight > 0f;
+						if (heightGiven)
+						{
+							return ImageResizer.ScaleByPercent(image, (float)targetHeight, (float)targetHeight);
+						}
+					}
+					else
+					{
+						bool customRatioSet = useCustomRatio;
+						if (customRatioSet)
+						{
+							bool widthZero = targetWidth == 0f;
+							if (widthZero)
+							{
+								// Here the ratio multiplies a percent, not a pixel count. With
+								// height 50% and ratio 2, the width is 100% of the original width,
+								// so the result's real proportions also depend on the source's
+								// shape.
+								return ImageResizer.ScaleByPercent(image, (float)targetHeight * customRatio, (float)targetHeight);
+							}
+							// If neither side is exactly zero, nothing is returned here and the
+							// original image comes back at the end.
+							bool heightZero = targetHeight == 0f;
+							if (heightZero)
+							{
+								return ImageResizer.ScaleByPercent(image, (float)targetWidth, targetWidth / customRatio);
+							}
+						}
+						else
+						{
+							return ImageResizer.ScaleByPercent(image, (float)targetWidth, (float)targetHeight);
+						}
+					}
+				}
+				else
+				{
+					bool inInches = unitInches;
+					if (inInches)
+					{
+						// Inches times DPI gives pixels; 2 in at 96 DPI is 192 px. Each axis uses
+						// its own resolution, which can differ.
+						float pixelHeight = (float)targetHeight * image.VerticalResolution;
+						float pixelWidth = targetWidth * image.HorizontalResolution;
+						bool bothGiven = targetWidth > 0f && targetHeight > 0f;
+						if (bothGiven)
+						{
+							return ImageResizer.CreateResizedBitmap(image, (int)pixelWidth, (int)pixelHeight);
+						}
+						bool widthMissing = targetWidth <= 0f;
+						if (widthMissing)
+						{
+							int scaledWidth = (int)(pixelHeight * aspectRatio);
+							return ImageResizer.CreateResizedBitmap(image, scaledWidth, (int)pixelHeight);
+						}
+						bool heightMissing = targetHeight <= 0f;
+						if (heightMissing)
+						{
+							int scaledHeight = (int)(pixelWidth / aspectRatio);
+							return ImageResizer.CreateResizedBitmap(image, (int)pixelWidth, scaledHeight);
+						}
+					}
+					else
+					{
+						bool inCentimeters = unitCentimeters;
+						if (inCentimeters)
+						{
+							// 0.39370078 is inches per centimetre, so 10 cm at 96 DPI is about
+							// 377.95, truncated to 377 px.
+							float pixelHeight = 0.39370078f * ((float)targetHeight * image.VerticalResolution);
+							float pixelWidth = 0.39370078f * (targetWidth * image.HorizontalResolution);
+							bool bothGiven = targetWidth > 0f && targetHeight > 0f;
+							if (bothGiven)
+							{
+								return ImageResizer.CreateResizedBitmap(image, (int)pixelWidth, (int)pixelHeight);
+							}
+							bool widthMissing = targetWidth <= 0f;
+							if (widthMissing)
+							{
+								int scaledWidth = (int)(pixelHeight * aspectRatio);
+								return ImageResizer.CreateResizedBitmap(image, scaledWidth, (int)pixelHeight);
+							}
+							bool heightMissing = targetHeight <= 0f;
+							if (heightMissing)
+							{
+								int scaledHeight = (int)(pixelWidth / aspectRatio);
+								return ImageResizer.CreateResizedBitmap(image, (int)pixelWidth, scaledHeight);
+							}
+						}
+						else
+						{
+							bool inMillimeters = unitMillimeters;
+							if (inMillimeters)
+							{
+								float pixelHeight = 0.39370078f * ((float)targetHeight * image.VerticalResolution);
+								float pixelWidth = 0.39370078f * (targetWidth * image.HorizontalResolution);
+								// Multiplying by 10 reuses the centimetre figure, which gives ten
+								// times the pixels a millimetre would. MillimetersToPixels uses
+								// 0.03937008 instead, so the two paths disagree by a factor of 100
+								// for the same input.
+								pixelHeight *= 10f;
+								pixelWidth *= 10f;
+								bool bothGiven = targetWidth > 0f && targetHeight > 0f;
+								if (bothGiven)
+								{
+									return ImageResizer.CreateResizedBitmap(image, (int)pixelWidth, (int)pixelHeight);
+								}
+								bool widthMissing = targetWidth <= 0f;
+								if (widthMissing)
+								{
+									int scaledWidth = (int)(pixelHeight * aspectRatio);
+									return ImageResizer.CreateResizedBitmap(image, scaledWidth, (int)pixelHeight);
+								}
+								bool heightMissing = targetHeight <= 0f;
+								if (heightMissing)
+								{
+									int scaledHeight = (int)(pixelWidth / aspectRatio);
+									return ImageResizer.CreateResizedBitmap(image, (int)pixelWidth, scaledHeight);
+								}
+							}
+							else
+							{
+								bool inPoints = unitPoints;
+								if (inPoints)
+								{
+									// There are 72 points per inch, so 72 pt at 96 DPI is 96 px.
+									float pixelHeight = targetHeight * (float)image.VerticalResolution / 72f;
+									float pixelWidth = targetWidth * (float)image.HorizontalResolution / 72f;
+									bool bothGiven = targetWidth > 0f && targetHeight > 0f;
+									if (bothGiven)
+									{
+										return ImageResizer.CreateResizedBitmap(image, (int)pixelWidth, (int)pixelHeight);
+									}
+									bool widthMissing = targetWidth <= 0f;
+									if (widthMissing)
+									{
+										int scaledWidth = (int)(pixelHeight * aspectRatio);
+										return ImageResizer.CreateResizedBitmap(image, scaledWidth, (int)pixelHeight);
+									}
+									bool heightMissing = targetHeight <= 0f;
+									if (heightMissing)
+									{
+										int scaledHeight = (int)(pixelWidth / aspectRatio);
+										return ImageResizer.CreateResizedBitmap(image, (int)pixelWidth, scaledHeight);
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+			return image;
+		}
+
+		/// <summary>
+		/// The caller owns the returned bitmap. Width or height below 1 makes the Bitmap
+		/// constructor throw, which can happen when truncation rounds a small target down to zero.
+		/// DrawImage here uses the default interpolation mode.
+		/// </summary>
+		public static System.Drawing.Bitmap CreateResizedBitmap(System.Drawing.Bitmap image, int width, int height)
+		{
+			System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(width, height);
+			System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap);
+			try
+			{
+				graphics.DrawImage(image, 0, 0, width, height);
+			}
+			finally
+			{
+				if (graphics != null)
+				{
+					graphics.Dispose();
+				}
+			}
+			return bitmap;
+		}
+
+		public static System.Drawing.Bitmap ScaleByPercent(System.Drawing.Bitmap image, float percentWidth, float percentHeight)
+		{
+			// 50% of a 401 px width is 200.5, truncated to 200.
+			int newWidth = (int)(percentWidth / 100f * image.Width);
+			int newHeight = (int)(percentHeight / 100f * image.Height);
+			System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(newWidth, newHeight);
+			using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap))
+			{
+				graphics.DrawImage(image, 0, 0, newWidth, newHeight);
+			}
+			return bitmap;
+		}
+
+		/// <summary>
+		/// This returns Infinity or NaN for a zero-size image, because float division does not
+		/// throw.
+		/// </summary>
+		public static float PixelsToPercent(System.Drawing.Bitmap image, bool isWidth, int pixels)
+		{
+			float value = (float)pixels;
+			float size;
+			if (isWidth)
+			{
+				size = (float)image.Width;
+			}
+			else
+			{
+				size = (float)image.Height;
+			}
+			float hundred = 100f;
+			// 150 px of a 600 px width is 25%.
+			return value * hundred / size;
+		}
+
+		public static float PixelsToInches(System.Drawing.Bitmap image, bool isWidth, int pixels)
+		{
+			bool horizontal = isWidth;
+			float result;
+			if (horizontal)
+			{
+				result = (float)pixels / image.HorizontalResolution;
+			}
+			else
+			{
+				result = (float)pixels / image.VerticalResolution;
+			}
+			return result;
+		}
+
+		public static float PixelsToCentimeters(System.Drawing.Bitmap image, bool isWidth, int pixels)
+		{
+			bool horizontal = isWidth;
+			float result;
+			if (horizontal)
+			{
+				// Pixels divided by pixels per cm; 96 DPI gives about 37.8 px/cm, so 378 px is
+				// about 10 cm.
+				result = (float)pixels / (image.HorizontalResolution * 0.39370078f);
+			}
+			else
+			{
+				result = (float)pixels / (image.VerticalResolution * 0.39370078f);
+			}
+			return result;
+		}
+
+		public static float PixelsToMillimeters(System.Drawing.Bitmap image, bool isWidth, int pixels)
+		{
+			bool horizontal = isWidth;
+			float result;
+			if (horizontal)
+			{
+				// This is the centimetre result times 10, and it matches MillimetersToPixels
+				// rather than the millimetre branch of ResizeImage.
+				result = 10f * (float)pixels / (image.HorizontalResolution * 0.39370078f);
+			}
+			else
+			{
+				result = 10f * (float)pixels / (image.VerticalResolution * 0.39370078f);
+			}
+			return result;
+		}
+
+		public static float PixelsToPoints(System.Drawing.Bitmap image, bool isWidth, int pixels)
+		{
+			bool horizontal = isWidth;
+			float result;
+			if (horizontal)
+			{
+				result = 72f * (float)pixels / image.HorizontalResolution;
+			}
+			else
+			{
+				result = 72f * (float)pixels / image.VerticalResolution;
+			}
+			return result;
+		}
+
+		public static int PercentToPixels(System.Drawing.Bitmap image, bool isWidth, float value)
+		{
+			float size;
+			if (isWidth)
+			{
+				size = (float)image.Width;
+			}
+			else
+			{
+				size = (float)image.Height;
+			}
+			float hundred = 100f;
+			// The result is truncated toward zero, so round trips through PixelsToPercent can lose
+			// a pixel.
+			return (int)(value * size / hundred);
+		}
+
+		public static int InchesToPixels(System.Drawing.Bitmap image, bool isWidth, float value)
+		{
+			bool horizontal = isWidth;
+			int result;
+			if (horizontal)
+			{
+				result = (int)(value * image.HorizontalResolution);
+			}
+			else
+			{
+				result = (int)(value * image.VerticalResolution);
+			}
+			return result;
+		}
+
+		public static int CentimetersToPixels(System.Drawing.Bitmap image, bool isWidth, float value)
+		{
+			bool horizontal = isWidth;
+			int result;
+			if (horizontal)
+			{
+				result = (int)(value * (0.39370078f * image.HorizontalResolution));
+			}
+			else
+			{
+				result = (int)(value * (0.39370078f * image.VerticalResolution));
+			}
+			return result;
+		}
+
+		public static int MillimetersToPixels(System.Drawing.Bitmap image, bool isWidth, float value)
+		{
+			bool horizontal = isWidth;
+			int result;
+			if (horizontal)
+			{
+				// 0.03937008 is inches per millimetre; 25.4 mm at 96 DPI gives about 96 px.
+				result = (int)(value * (0.03937008f * image.HorizontalResolution));
+			}
+			else
+			{
+				result = (int)(value * (0.03937008f * image.VerticalResolution));
+			}
+			return result;
+		}
+
+		public static int PointsToPixels(System.Drawing.Bitmap image, bool isWidth, float value)
+		{
+			bool horizontal = isWidth;
+			int result;
+			if (horizontal)
+			{
+				result = (int)(value * image.HorizontalResolution / 72f);
+			}
+			else
+			{
+				result = (int)(value * image.VerticalResolution / 72f);
+			}
+			return result;
+		}
+	}
+}
