@@ -93,13 +93,13 @@ namespace PhotoResizerExpert
                                 frmMain.Instance.ShowProfile();
                             }
                         }
-                        else if (arrArgs[i].ToLower().StartsWith(@"/height") ||
-                                    arrArgs[i].ToLower().StartsWith(@"-height"))
+                        else if (arrArgs[i].ToLower().StartsWith(@"/width") ||
+                                    arrArgs[i].ToLower().StartsWith(@"-width"))
                         {
                             string val = ArgsHelper.GetParameter(arrArgs[i]);
 
                             // "0" checks chkHeight and unchecks chkWidth. Any other value checks
-                            // chkWidth and goes into nudWidth with "px" removed, so /height:640px
+                            // chkWidth and goes into nudWidth with "px" removed, so /width:640px
                             // sets nudWidth to 640. A value that does not parse, or lies outside
                             // the control's range, throws and ends the run through the outer
                             // catch.
@@ -114,12 +114,12 @@ namespace PhotoResizerExpert
                                 frmMain.Instance.nudWidth.Value = decimal.Parse(val.Replace("px",""), CultureInfo.InvariantCulture);
                             }
                         }
-                        else if (arrArgs[i].ToLower().StartsWith(@"/width") ||
-                                     arrArgs[i].ToLower().StartsWith(@"-width"))
+                        else if (arrArgs[i].ToLower().StartsWith(@"/height") ||
+                                     arrArgs[i].ToLower().StartsWith(@"-height"))
                         {
                             string val = ArgsHelper.GetParameter(arrArgs[i]);
 
-                            // Mirrors /height: "0" checks chkWidth and unchecks chkHeight, and a
+                            // Mirrors /width: "0" checks chkWidth and unchecks chkHeight, and a
                             // number goes into nudHeight.
                             if (val == "0")
                             {
@@ -137,12 +137,12 @@ namespace PhotoResizerExpert
                         {
                             string val = ArgsHelper.GetParameter(arrArgs[i]);
 
-                            // "app" selects entry 0 of cmbSizeFormat. Any other value must equal
+                            // "app" selects entry 0 of cmbImageFormat. Any other value must equal
                             // an entry of cmbImageFormat ignoring case; with no match the
                             // selection stays as it was.
                             if (val.ToLower() == "app")
                             {
-                                frmMain.Instance.cmbSizeFormat.SelectedIndex = 0;
+                                frmMain.Instance.cmbImageFormat.SelectedIndex = 0;
                             }
                             else
                             {

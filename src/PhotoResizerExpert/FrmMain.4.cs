@@ -372,9 +372,9 @@ namespace PhotoResizerExpert
             fileGrid.Name = StringTable.Get(40084);
             fileGrid.RowHeadersVisible = false;
             fileGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            fileGrid.CellContentClick += new DataGridViewCellEventHandler(OnNoOpCellEvent);
+            fileGrid.CellContentClick += new DataGridViewCellEventHandler(HandleBlankEventB);
             fileGrid.CurrentCellChanged += new EventHandler(CurrentRowChanged);
-            fileGrid.RowEnter += new DataGridViewCellEventHandler(OnNoOpCellClick);
+            fileGrid.RowEnter += new DataGridViewCellEventHandler(HandleBlankEventB);
             fileGrid.DragDrop += new DragEventHandler(OnFilesDragDrop);
             fileGrid.DragEnter += new DragEventHandler(OnFilesDragEnter);
             fileGrid.DragOver += new DragEventHandler(OnFilesDragOver);
@@ -452,6 +452,7 @@ namespace PhotoResizerExpert
             menuHelpLicense.Image = ButtonImages.folder;
             menuHelpLicense.Name = StringTable.Get(40358);
             resources.ApplyResources(menuHelpLicense, StringTable.Get(40358));
+            menuHelpLicense.Click += new EventHandler(AddFolder);
 
             // menuCheckUpdates
             menuCheckUpdates.Image = ButtonImages.disk_blue;
@@ -589,7 +590,7 @@ namespace PhotoResizerExpert
             // menuToolsImport
             menuToolsImport.Name = StringTable.Get(41745);
             resources.ApplyResources(menuToolsImport, StringTable.Get(41745));
-            menuToolsImport.Click += new EventHandler(ShowAdeiaForm);
+            menuToolsImport.Click += new EventHandler(ShowWellaroForm);
 
             // menuEditCopy
             menuEditCopy.DropDownItems.AddRange(new ToolStripItem[] {
@@ -765,7 +766,7 @@ namespace PhotoResizerExpert
             resources.ApplyResources(tabGeneral, StringTable.Get(18531));
             tabGeneral.Name = StringTable.Get(18531);
             tabGeneral.UseVisualStyleBackColor = true;
-            tabGeneral.Click += new EventHandler(OnNoOpChange);
+            tabGeneral.Click += new EventHandler(HandleNoOpEvent);
 
             // nudAspectRatio
             nudAspectRatio.DecimalPlaces = 2;
@@ -1393,7 +1394,7 @@ namespace PhotoResizerExpert
             this.ShowInTaskbar = true;
             this.FormClosing += new FormClosingEventHandler(frmMain_FormClosing);
             this.Load += new EventHandler(frmMain_Load);
-            this.Shown += new EventHandler(OnNoOpClick);
+            this.Shown += new EventHandler(HandleNoOpEvent);
             this.DragDrop += new DragEventHandler(OnFilesDragDrop);
             this.DragEnter += new DragEventHandler(OnFilesDragEnter);
             this.DragOver += new DragEventHandler(OnFilesDragOver);

@@ -16,19 +16,15 @@ namespace PhotoResizerExpert
         #region "Apply Image Editing"
 
         /// <summary>
-        /// Edits are read from the application settings, not from parameters, so the result depends
-        /// on the settings at call time. An empty selection skips the loop and returns the same
-        /// image object that was passed in. An entry that is neither a known name nor an integer
-        /// makes int.Parse throw a FormatException, which is not caught here.
+        /// The first fourteen entries of the effect list, which the steps below test by name.
         /// </summary>
-        public static System.Drawing.Image ApplyImageEditing(System.Drawing.Image img)
-        {
-            // Get selected editing and separate to array
-            string selEditing = PhotoResizerExpert.Properties.Settings.Default.SelectedImageEditing;
-            // Entries are separated by " | " with the spaces included, and empty pieces are
-            // dropped. A value such as "Crop | 24" gives two steps, applied left to right.
-            string[] lst = selEditing.Split(new string[] { " | " }, System.StringSplitOptions.RemoveEmptyEntries);
+        public static readonly string[] FixedEditingNames = { "Color Filter", "Brightness/Contrast", "HSL", "Replace Color Filter", "Crop", "Canvas", "Watermark", "Add Text", "Border", "Flip Horizontal", "Flip Vertical", "Rotate CW 90°", "Rotate CCW 90°", "Rotate 180°" };
 
+        /// <summary>
+        /// The effects from list position 23 on, in list order; the effect list shows the same names.
+        /// </summary>
+        public static List<string> GetEditingNames()
+        {
             // Build a list with special editing names
             List<string> editingName = new List<string>();
 
@@ -125,6 +121,22 @@ namespace PhotoResizerExpert
             editingName.Add("Edge Detect Vertical");
             editingName.Add("Vertical Pixelate");
             editingName.Add("Horizontal Pixelate");
+            return editingName;
+        }
+
+        /// <summary>
+        /// Edits are read from the application settings, not from parameters, so the result depends
+        /// on the settings at call time. An empty selection skips the loop and returns the same
+        /// image object that was passed in.
+        /// </summary>
+        public static System.Drawing.Image ApplyImageEditing(System.Drawing.Image img)
+        {
+            // The selection is saved as ";1;3": the 1-based positions of the checked effect list
+            // items, applied left to right. Positions 1 to 14 stand for the names above.
+            string[] lst = PhotoResizerExpert.Properties.Settings.Default.SelectedImageEditing.Split(new string[] { ";" }, System.StringSplitOptions.RemoveEmptyEntries);
+            for (int k = 0; k < lst.Length; k++)
+                if (int.Parse(lst[k]) <= FixedEditingNames.Length) lst[k] = FixedEditingNames[int.Parse(lst[k]) - 1];
+            List<string> editingName = GetEditingNames();
 
             // Set option editing for all selecteds
             for (int g = 0; g < lst.Length; g++)
@@ -188,7 +200,7 @@ namespace PhotoResizerExpert
                     {
                         // Hue is stored in degrees and scaled to a 0..1 fraction, so 180 becomes
                         // 0.5.
-                        float h = (float)(PhotoResizerExpert.Properties.Settings.Default.HSLH / 360);
+                        float h = (float)(PhotoResizerExpert.Properties.Settings.Default.HSLH / 360.0);
                         System.Drawing.Bitmap cloneImage2 = ColorSpace.Hue(cloneImage, h);
                         // The previous intermediate bitmap is disposed as soon as its replacement
                         // exists, so only one intermediate is alive at a time.
@@ -200,7 +212,7 @@ namespace PhotoResizerExpert
                     if (PhotoResizerExpert.Properties.Settings.Default.HSLS != (double)0)
                     {
                         // Saturation and luminance are stored as percentages, so 50 becomes 0.5.
-                        float s = (float)(PhotoResizerExpert.Properties.Settings.Default.HSLS / 100);
+                        float s = (float)(PhotoResizerExpert.Properties.Settings.Default.HSLS / 100.0);
                         System.Drawing.Bitmap cloneImage2 = ColorSpace.Saturation(cloneImage, s);
                         cloneImage.Dispose();
                         cloneImage = null;
@@ -209,7 +221,7 @@ namespace PhotoResizerExpert
                     // Luminance
                     if (PhotoResizerExpert.Properties.Settings.Default.HSLL != (double)0)
                     {
-                        float l = (float)(PhotoResizerExpert.Properties.Settings.Default.HSLL / 100);
+                        float l = (float)(PhotoResizerExpert.Properties.Settings.Default.HSLL / 100.0);
                         System.Drawing.Bitmap cloneImage2 = ColorSpace.Luminance(cloneImage, l);
                         cloneImage.Dispose();
                         cloneImage = null;

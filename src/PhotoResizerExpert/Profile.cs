@@ -24,13 +24,13 @@ namespace PhotoResizerExpert
         public static StreamReader sr = null;
 
         /// <summary>
-        /// Returns the file names, without extensions, of the files directly inside the
-        /// application-data folder. It creates that folder first so that GetFiles does not throw on
-        /// a first run. Subfolders such as "profiles" are not searched.
+        /// Returns the file names, without extensions, of the files in the profiles folder that
+        /// SaveProfile writes to. It creates that folder first so that GetFiles does not throw on
+        /// a first run.
         /// </summary>
         public static string[] GetProfileNames()
         {
-            string baseDir = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), App.Helpers.ShellUtilities.NamePrefix);
+            string baseDir = ProfileDefaults.ProfilesFolder;
             if (!Directory.Exists(baseDir))
             {
                 DirectoryInfo di = Directory.CreateDirectory(baseDir);

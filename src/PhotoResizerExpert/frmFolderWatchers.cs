@@ -176,7 +176,7 @@ namespace PhotoResizerExpert {
             }
 
             // start a new session
-            Process.Start("file:///" + Path.Combine(Application.StartupPath, StringsExpert.AppWatchAndResizeInConfigFolder) + "file:///");
+            Process.Start(Path.Combine(Application.StartupPath, StringsExpert.AppWatchAndResizeInConfigFolder));
             DialogResult = DialogResult.OK;
         }
 

@@ -130,8 +130,8 @@ namespace PhotoResizerExpert
             SatArw.Invalidate();
 
             g = Graphics.FromImage(LumImage);
-            // The saturation slider's range is 200, so this maps it to 0..1, e.g. 100 gives 0.5.
-            float i2 = SatArw.CurrentValue / 200f;
+            // The saturation slider runs from -100 to 100, so this maps it to 0..1, e.g. 0 gives 0.5.
+            float i2 = 0.5f + SatArw.CurrentValue / 200f;
             for (int i = 0; i < 360; i++)
             {
                 HSL hsl = new HSL(value, i2, i / 360f);
@@ -188,7 +188,8 @@ namespace PhotoResizerExpert
             LumBox.Parent.Controls.Remove(LumBox);
             LumArw.evtRefresh += new EventHandler(Arw_evtRefresh);
 
-            ResetInputImages();
+            // Shows the saved values in the labels and draws the strips.
+            Arw_evtRefresh(null, null);
         }
 
 

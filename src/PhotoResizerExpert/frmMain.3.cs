@@ -59,6 +59,12 @@ namespace PhotoResizerExpert
             this.chkCheckUpdates.Checked = Settings.Default.OOnlyCopy;
             this.chkProfileDefault.Checked = Settings.Default.ORAR;
             this.archiveOtherCheck.Checked = Settings.Default.OArchiveOther;
+            this.profileTagBox.Text = Settings.Default.OZipName;
+            this.profilePathBox.Text = Settings.Default.ORARName;
+            this.profileNameBox.Text = Settings.Default.ORARExeFilepath;
+            this.archiveOtherNameBox.Text = Settings.Default.OArchiveOtherName;
+            this.archiveOtherExePathBox.Text = Settings.Default.OArchiveOtherExeFilepath;
+            this.archiveOtherArgumentsBox.Text = Settings.Default.OArchiveOtherArguments;
             this.chkProfileAuto.Checked = Settings.Default.CopyEXIFInformation;
             this.chkProfileSave.Checked = Settings.Default.ClearEXIFInformation;
             // Runs the size-format handler once by hand so the controls that depend on the size
@@ -97,8 +103,9 @@ namespace PhotoResizerExpert
 
         private void SaveProfile()
         {
-            // The index is saved, but ShowProfile restores only the folder text.
-            Settings.Default.OutputFolderIndex = this.cmbOutputDir.SelectedIndex;
+            // The index is saved, but ShowProfile restores only the folder text. A folder typed or
+            // chosen in the box selects no entry (-1): it is entry 0, which start-up can select.
+            Settings.Default.OutputFolderIndex = Math.Max(0, this.cmbOutputDir.SelectedIndex);
             Settings.Default.OWidth = (int)this.nudWidth.Value;
             Settings.Default.OHeight = (int)this.nudHeight.Value;
             Settings.Default.ODatePattern = this.datePatternBox.Text;
@@ -127,7 +134,6 @@ namespace PhotoResizerExpert
             Settings.Default.OKeepFolderStrcture = this.chkPreserveMetadata.Checked;
             Settings.Default.OThreads = (int)this.dpiUpDown.Value;
             Settings.Default.OZip = this.chkProfileLock.Checked;
-            // These name and path fields are saved here but never loaded in ShowProfile.
             Settings.Default.OZipName = this.profileTagBox.Text;
             Settings.Default.OKeepCreationDate = this.chkCloseToTray.Checked;
             Settings.Default.OKeepLastModDate = this.chkStartMinimized.Checked;

@@ -254,19 +254,23 @@ namespace PhotoResizerExpert
       InitializeApplication();
       // Column names are the keys other code uses to read rows; "File Size" is typed long so it
       // sorts numerically rather than as text.
-      DataColumn col = dataTable.Columns.Add("Filename");
-      DataColumn col1 = dataTable.Columns.Add("File Path");
+      DataColumn col = dataTable.Columns.Add(StringTable.Get(34957));
+      DataColumn col1 = dataTable.Columns.Add(StringTable.Get(34999));
       DataColumn col2 = dataTable.Columns.Add("File Size", typeof(long));
       DataColumn col3 = dataTable.Columns.Add("File Type");
       DataColumn col4 = dataTable.Columns.Add("Resolution");
-      DataColumn col5 = dataTable.Columns.Add("Edit status");
-      DataColumn col6 = dataTable.Columns.Add(Constants.OriginalFileName);      
+      DataColumn col5 = dataTable.Columns.Add(StringTable.Get(35017));
+      DataColumn col6 = dataTable.Columns.Add(StringTable.Get(34974));      
       DataColumn col7 = dataTable.Columns.Add("New File Path");
       DataColumn col8 = dataTable.Columns.Add("New File Size");
       Instance = this;
       // The grid keeps its designer columns instead of generating one per table column, so only
       // the columns bound in the designer are shown.
       fileGrid.AutoGenerateColumns = false;
+      // The split buttons list their recent paths each time they drop down.
+      tsdbAddFile.DropDownOpening += ShowRecentPaths;
+      tsdbAddFolder.DropDownOpening += ShowRecentPaths;
+      tsdbImportList.DropDownOpening += ShowRecentPaths;
       // When started for console or shell processing, the window stays hidden and off the taskbar
       // so the work runs without visible UI.
       if (ShellUtilities.ConsoleMode || ShellUtilities.IsProcessing)
@@ -387,10 +391,11 @@ namespace PhotoResizerExpert
         {
           if (File.Exists(files[i]))
           {
-            // The result of AddFile is not checked, so a path goes into the recent files even if
-            // it was not added to the list.
-            bool Add = AddFile(files[i]);
-            RecentPaths.AddFile(files[i]);
+            // Only a file that went into the list is kept among the recent files.
+            if (AddFile(files[i]))
+            {
+              RecentPaths.AddFile(files[i]);
+            }
           }
           else if (Directory.Exists(files[i]))
           {

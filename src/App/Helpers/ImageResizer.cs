@@ -48,15 +48,15 @@ namespace App.Helpers
 				bool widthMissing = targetWidth <= 0f;
 				if (widthMissing)
 				{
-					int scaledWidth = (int)(targetHeight * aspectRatio);
+					int scaledWidth = (int)System.Math.Round(targetHeight * aspectRatio);
 					return ImageResizer.CreateResizedBitmap(image, scaledWidth, (int)targetHeight);
 				}
 				bool heightMissing = targetHeight <= 0f;
 				if (heightMissing)
 				{
-					// With ratio 2.0 and width 300, the height is 150. Casting truncates, so 301/2
-					// gives 150, not 151.
-					int scaledHeight = (int)((float)targetWidth / aspectRatio);
+					// With ratio 2.0 and width 300, the height is 150; the derived side is rounded,
+					// so 1200x800 at width 400 gives 267.
+					int scaledHeight = (int)System.Math.Round((float)targetWidth / aspectRatio);
 					return ImageResizer.CreateResizedBitmap(image, (int)targetWidth, scaledHeight);
 				}
 			}
@@ -177,12 +177,10 @@ namespace App.Helpers
 							{
 								float pixelHeight = 0.39370078f * ((float)targetHeight * image.VerticalResolution);
 								float pixelWidth = 0.39370078f * (targetWidth * image.HorizontalResolution);
-								// Multiplying by 10 reuses the centimetre figure, which gives ten
-								// times the pixels a millimetre would. MillimetersToPixels uses
-								// 0.03937008 instead, so the two paths disagree by a factor of 100
-								// for the same input.
-								pixelHeight *= 10f;
-								pixelWidth *= 10f;
+								// A millimetre is a tenth of the centimetre figure, as
+								// MillimetersToPixels gives (0.03937008 inches per millimetre).
+								pixelHeight /= 10f;
+								pixelWidth /= 10f;
 								bool bothGiven = targetWidth > 0f && targetHeight > 0f;
 								if (bothGiven)
 								{
@@ -330,8 +328,7 @@ namespace App.Helpers
 			float result;
 			if (horizontal)
 			{
-				// This is the centimetre result times 10, and it matches MillimetersToPixels
-				// rather than the millimetre branch of ResizeImage.
+				// This is the centimetre result times 10, the inverse of MillimetersToPixels.
 				result = 10f * (float)pixels / (image.HorizontalResolution * 0.39370078f);
 			}
 			else

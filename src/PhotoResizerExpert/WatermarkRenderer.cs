@@ -1,0 +1,31 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+
+namespace PhotoResizerExpert
+{
+    public static class WatermarkRenderer
+    {
+        /// <summary>
+        /// Lays the image file over a copy of main_img, scaled to size percent of the image width
+        /// (keeping its proportions), at one of the nine positions of AddTextHelper (0 top-left
+        /// .. 8 bottom-right, row by row) moved by the offsets, with opacity in percent.
+        /// </summary>
+        public static Bitmap WatermarkImage(Bitmap main_img, int position, int size, int opacity, int xoffset, int yoffset, string imageFile)
+        {
+            Bitmap bitmap = new Bitmap(main_img.Width, main_img.Height);
+            using (Image mark = Image.FromFile(imageFile))
+            using (Graphics graphic = Graphics.FromImage(bitmap))
+            using (ImageAttributes attributes = new ImageAttributes())
+            {
+                int x = main_img.Width * size / 100;
+                int y = mark.Height * x / mark.Width;
+                int p1 = position % 3 * (main_img.Width - x) / 2 + xoffset;
+                int p2 = position / 3 * (main_img.Height - y) / 2 + yoffset;
+                attributes.SetColorMatrix(new ColorMatrix { Matrix33 = opacity / 100f });
+                graphic.DrawImage(main_img, new Rectangle(0, 0, main_img.Width, main_img.Height));
+                graphic.DrawImage(mark, new Rectangle(p1, p2, x, y), 0, 0, mark.Width, mark.Height, GraphicsUnit.Pixel, attributes);
+            }
+            return bitmap;
+        }
+    }
+}

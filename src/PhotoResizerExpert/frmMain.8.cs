@@ -1,0 +1,15 @@
+using System;
+
+namespace PhotoResizerExpert
+{
+    public partial class frmMain : CustomForm
+    {
+        /// <summary>
+        /// The help item opens the documentation.
+        /// </summary>
+        private void OnMenuEditPasteClick(object sender, EventArgs e)
+        {
+            OpenDocumentation(sender, e);
+        }
+    }
+}

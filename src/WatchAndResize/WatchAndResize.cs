@@ -1,0 +1,102 @@
+// The folder watcher, the main program's companion: it reads the folder and profile pairs and the main
+// program's path that frmFolderWatchers saves in the registry, watches each folder and runs the main
+// program's command line for each new image. It reads the pairs again when the restart file appears.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+
+namespace PhotoResizerExpert
+{
+    static class WatchAndResize
+    {
+        static readonly List<FileSystemWatcher> watchers = new List<FileSystemWatcher>();
+        static string loaded;
+
+        static void Main()
+        {
+            Load();
+            EndOtherWatchers();
+            string restartFolder = Path.GetDirectoryName(StringsExpert.RestartWatchersFile);
+            Directory.CreateDirectory(restartFolder);
+            FileSystemWatcher restart = new FileSystemWatcher(restartFolder, Path.GetFileName(StringsExpert.RestartWatchersFile));
+            restart.Created += (s, e) => Load();
+            restart.Changed += (s, e) => Load();
+            restart.EnableRaisingEvents = true;
+            Thread.Sleep(Timeout.Infinite);
+        }
+
+        /// <summary>
+        /// Watches the saved folders. The main program writes the restart file each time it shows a
+        /// profile, so unchanged pairs are kept as they are: a new watcher could miss an image.
+        /// </summary>
+        static void Load()
+        {
+            lock (watchers)
+            {
+                string[] folders = Read(StringsExpert.ParamFolder), profiles = Read(StringsExpert.ParamProfile);
+                string pairs = string.Join(StringsExpert.OR, folders.Concat(profiles));
+                if (pairs == loaded) return;
+                loaded = pairs;
+                watchers.ForEach(w => w.Dispose());
+                watchers.Clear();
+                for (int i = 0; i < folders.Length && i < profiles.Length; i++)
+                {
+                    if (!Directory.Exists(folders[i])) continue;
+                    string profile = profiles[i];
+                    FileSystemWatcher w = new FileSystemWatcher(folders[i]);
+                    w.Created += (s, e) => Resize(e.FullPath, profile);
+                    w.EnableRaisingEvents = true;
+                    watchers.Add(w);
+                }
+            }
+        }
+
+        static string[] Read(string name)
+        {
+            return RegistryHelper.GetValue(StringsExpert.KeyStart, name).Split(new string[] { StringsExpert.OR }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
+        /// <summary>
+        /// Waits until the new image stops growing, then runs "main.exe file /size:profile /watch". The
+        /// unspecified entry names no profile; the entry without a profile is the command line's "original".
+        /// </summary>
+        static void Resize(string file, string profile)
+        {
+            if (Array.IndexOf(Constants.ImageExtensions, Path.GetExtension(file).ToLower()) < 0) return;
+            for (long size = -1; File.Exists(file) && size != new FileInfo(file).Length; Thread.Sleep(300))
+                size = new FileInfo(file).Length;
+            if (profile == StringsExpert.ProfileForNormalImageSize) profile = "original";
+            string args = "\"" + file + "\"" + (profile == StringsExpert.Unspecified ? "" : " \"/size:" + profile + "\"") + " /watch";
+            string exe = RegistryHelper.GetValue(StringsExpert.KeyStart, StringsExpert.ParamStartingFolder);
+            Console.WriteLine("\"" + exe + "\" " + args);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT) Process.Start(exe, args);
+            else Process.Start("mono", "\"" + exe + "\" " + args);
+        }
+
+        /// <summary>
+        /// Mono names every managed process after its runtime, so GetProcessesByName cannot find a
+        /// watcher there: a new watcher, once watching, ends the ones before it, found by their command
+        /// line, that use the same home folder (Mono keeps the registry there).
+        /// </summary>
+        static void EndOtherWatchers()
+        {
+            if (Environment.OSVersion.Platform != PlatformID.Unix) return;
+            foreach (string dir in Directory.GetDirectories("/proc"))
+            {
+                try
+                {
+                    int pid = int.Parse(Path.GetFileName(dir));
+                    if (pid != Process.GetCurrentProcess().Id && File.ReadAllText(dir + "/cmdline").Contains(StringsExpert.AppWatchAndResizeInConfigFolder) &&
+                        File.ReadAllText(dir + "/environ").Split('\0').Contains("HOME=" + Environment.GetEnvironmentVariable("HOME")))
+                        Process.GetProcessById(pid).Kill();
+                }
+                catch
+                {
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,92 @@
+using System.Drawing;
+using Xunit;
+
+namespace PhotoResizerExpert.Tests
+{
+    public class EffectFilterTests
+    {
+        private class TestFilter : ConvolutionFilterBase
+        {
+            public override string FilterName { get { return "test"; } }
+            public override double Factor { get { return 0.5; } }
+            public override double Bias { get { return 10; } }
+            public override double[,] FilterMatrix { get { return new double[,] { { 0, 0, 0 }, { 1, 2, 0 }, { 0, 0, 0 } }; } }
+        }
+
+        private static Bitmap Image(int w, int h, params Color[] pixels)
+        {
+            Bitmap bmp = new Bitmap(w, h);
+            for (int i = 0; i < w * h; i++)
+                bmp.SetPixel(i % w, i / w, pixels[i % pixels.Length]);
+            return bmp;
+        }
+
+        [Fact]
+        public void ConvolutionSumsWeightsTimesFactorPlusBiasClamped()
+        {
+            Bitmap result = ExtBitmap5.ConvolutionFilter(Image(2, 1, Color.FromArgb(20, 40, 60), Color.FromArgb(100, 0, 250)), new TestFilter());
+            // (left + 2 * self) * 0.5 + 10; blue gives 290 and is clamped.
+            Assert.Equal(Color.FromArgb(120, 30, 255), result.GetPixel(1, 0));
+        }
+
+        [Fact]
+        public void MedianTakesTheMiddleValue()
+        {
+            Bitmap bmp = new Bitmap(3, 3);
+            for (int i = 0; i < 9; i++)
+                bmp.SetPixel(i % 3, i / 3, Color.FromArgb(i * i, 0, 0));
+            Assert.Equal(16, ExtBitmap3.MedianFilter(bmp, 3).GetPixel(1, 1).R);
+        }
+
+        [Fact]
+        public void SwapColorsGivesTheFiveOtherOrders()
+        {
+            int[][] orders = { new[] { 10, 30, 20 }, new[] { 20, 10, 30 }, new[] { 20, 30, 10 }, new[] { 30, 10, 20 }, new[] { 30, 20, 10 } };
+            for (int mode = 0; mode < 5; mode++)
+            {
+                Color c = ColorManager.SwapColors(Image(1, 1, Color.FromArgb(10, 20, 30)), mode).GetPixel(0, 0);
+                Assert.Equal(orders[mode], new int[] { c.R, c.G, c.B });
+            }
+        }
+
+        [Fact]
+        public void SubstitutionReplacesOnlyWithinThreshold()
+        {
+            ColorSubstitutionFilter filter = new ColorSubstitutionFilter { SourceColor = Color.FromArgb(100, 100, 110), NewColor = Color.FromArgb(255, 0, 0), ThresholdValue = 10 };
+            Bitmap result = ColorManager.ColorSubstitution(Image(2, 1, Color.FromArgb(100, 100, 100), Color.FromArgb(100, 100, 121)), filter);
+            Assert.Equal(Color.FromArgb(255, 0, 0), result.GetPixel(0, 0));
+            Assert.Equal(Color.FromArgb(100, 100, 121), result.GetPixel(1, 0));
+        }
+
+        [Fact]
+        public void CanvasCentresTheImageOnTheSizeInItsUnit()
+        {
+            Bitmap img = Image(30, 20, Color.Red);
+            Bitmap canvas = CanvasResizer.Canvas(img, 50, 40, Color.Blue, true, true, false, false, false, false, false);
+            Assert.Equal(new Size(50, 40), canvas.Size);
+            Assert.Equal(Color.Blue.ToArgb(), canvas.GetPixel(9, 20).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), canvas.GetPixel(10, 10).ToArgb());
+            Assert.Equal(new Size(60, 30), CanvasResizer.Canvas(img, 200, 150, Color.Blue, true, false, true, false, false, false, false).Size);
+        }
+
+        [Fact]
+        public void BordersAreNestedInwardWithTheirWidths()
+        {
+            Bitmap result = BorderRenderer.ApplyBorder(Image(40, 40, Color.White), true, true, true, Color.Black, Color.Red, Color.Blue, 3, 2, 1, false, Color.Black, Color.Black, false);
+            Color[] expected = { Color.Black, Color.Black, Color.Black, Color.Red, Color.Red, Color.Blue, Color.White };
+            for (int x = 0; x < expected.Length; x++)
+                Assert.Equal(expected[x].ToArgb(), result.GetPixel(x, 20).ToArgb());
+        }
+
+        [Fact]
+        public void PixelateMovesEachRunToItsFirstPixel()
+        {
+            Bitmap bmp = new Bitmap(8, 1);
+            for (int x = 0; x < 8; x++)
+                bmp.SetPixel(x, 0, Color.FromArgb(x * 10, 0, 0));
+            Assert.True(BitmapFilter.Pixelate(bmp, 4, true));
+            for (int x = 0; x < 8; x++)
+                Assert.Equal(x / 4 * 40, bmp.GetPixel(x, 0).R);
+        }
+    }
+}
