@@ -9,13 +9,13 @@ namespace PhotoResizerExpert
         /// Returns a canvas of the given width and height, filled with background, with the image
         /// unscaled in its centre (clipped if the canvas is smaller). The size is in the unit of
         /// the one flag set: pixels, percent of the image, inches, cm, mm or points. With the size
-        /// not set or no unit flag, the image itself comes back.
+        /// not set or no unit flag, a copy of the image comes back (the caller disposes its input).
         /// </summary>
         public static Bitmap Canvas(Bitmap img, float width, float height, Color background, bool sizeSet, bool pixels, bool percentage, bool inches, bool cm, bool mm, bool points)
         {
             int unit = Array.IndexOf(new[] { pixels, percentage, inches, cm, mm, points }, true);
             if (!sizeSet || unit < 0)
-                return img;
+                return (Bitmap)img.Clone();
             int w = ToPixels(img, true, width, unit), h = ToPixels(img, false, height, unit);
             Bitmap canvas = new Bitmap(w, h);
             using (Graphics g = Graphics.FromImage(canvas))

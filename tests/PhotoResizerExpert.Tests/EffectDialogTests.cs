@@ -155,6 +155,7 @@ namespace PhotoResizerExpert.Tests
         [Fact]
         public void HslSlidersMapClicksToSignedValuesAndOkWritesThem()
         {
+            S.HSLL = 0;
             using (frmHSL f = new frmHSL())
             {
                 f.Show();

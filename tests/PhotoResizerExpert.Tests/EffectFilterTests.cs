@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Windows.Forms;
 using Xunit;
 
 namespace PhotoResizerExpert.Tests
@@ -19,6 +20,25 @@ namespace PhotoResizerExpert.Tests
             for (int i = 0; i < w * h; i++)
                 bmp.SetPixel(i % w, i / w, pixels[i % pixels.Length]);
             return bmp;
+        }
+
+        [Fact]
+        public void EffectsCheckedInTheListAreAppliedInListOrder()
+        {
+            frmMain main = TestUtil.MainWindow();
+            CheckedListBox effects = TestUtil.Field<CheckedListBox>(main, "editingList");
+            TestUtil.Call(main, "UncheckAllEffects", null, null);
+            effects.SetItemChecked(23, true); // Negative
+            effects.SetItemChecked(11, true); // Rotate CW 90°
+            effects.SetItemChecked(10, true); // Flip Vertical
+            TestUtil.Call(main, "SaveProfile");
+            Bitmap source = new Bitmap(300, 200);
+            source.SetPixel(0, 0, Color.Red);
+            Bitmap result = (Bitmap)ImageEditingHelper.ApplyImageEditing(source);
+            // Flipped, then turned, then negated: the red corner comes back to the top left as cyan.
+            Assert.Equal(new Size(200, 300), result.Size);
+            Assert.Equal(Color.FromArgb(0, 255, 255), result.GetPixel(0, 0));
+            TestUtil.Call(main, "UncheckAllEffects", null, null);
         }
 
         [Fact]

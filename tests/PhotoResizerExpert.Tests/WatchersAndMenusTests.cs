@@ -68,8 +68,14 @@ namespace PhotoResizerExpert.Tests
             Settings.Default.OCWidth = true;
             Settings.Default.OCHeight = false;
             Settings.Default.OutputFolderText = Constants.SubfolderOfSourceFile;
+            Settings.Default.OFilenamePattern = "%filename%";
+            Settings.Default.OSizeFormat = Settings.Default.OImageFormat = 0;
+            Settings.Default.SelectedImageEditing = "";
+            Settings.Default.OKeepFolderStrcture = Settings.Default.OOnlyCopy = false;
             Directory.CreateDirectory(ProfileDefaults.ProfilesFolder);
             Profile.SaveProfile("Web");
+            // A run without /size uses the first fixed profile.
+            Profile.SaveProfile(StringTable.Get(16383));
             Settings.Default.Reload();
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PhotoResizerExpert.exe");
             RegistryHelper.SetValue(StringsExpert.KeyStart, StringsExpert.ParamStartingFolder, exe);

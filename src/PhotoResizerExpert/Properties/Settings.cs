@@ -294,19 +294,19 @@ namespace PhotoResizerExpert.Properties
         [UserScopedSetting, DefaultSettingValue("")]
         public string SelectedImageEditing { get { return (string)this["SelectedImageEditing"]; } set { this["SelectedImageEditing"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("0")]
+        [UserScopedSetting, DefaultSettingValue("30")]
         public int RGBR { get { return (int)this["RGBR"]; } set { this["RGBR"] = value; } }
 
         [UserScopedSetting, DefaultSettingValue("0")]
         public int RGBG { get { return (int)this["RGBG"]; } set { this["RGBG"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("0")]
+        [UserScopedSetting, DefaultSettingValue("-30")]
         public int RGBB { get { return (int)this["RGBB"]; } set { this["RGBB"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("0")]
+        [UserScopedSetting, DefaultSettingValue("10")]
         public int BBrightness { get { return (int)this["BBrightness"]; } set { this["BBrightness"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("0")]
+        [UserScopedSetting, DefaultSettingValue("10")]
         public int BContrast { get { return (int)this["BContrast"]; } set { this["BContrast"] = value; } }
 
         [UserScopedSetting, DefaultSettingValue("100")]
@@ -315,10 +315,10 @@ namespace PhotoResizerExpert.Properties
         [UserScopedSetting, DefaultSettingValue("0")]
         public int HSLH { get { return (int)this["HSLH"]; } set { this["HSLH"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("0")]
+        [UserScopedSetting, DefaultSettingValue("20")]
         public int HSLS { get { return (int)this["HSLS"]; } set { this["HSLS"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("0")]
+        [UserScopedSetting, DefaultSettingValue("10")]
         public int HSLL { get { return (int)this["HSLL"]; } set { this["HSLL"] = value; } }
 
         [UserScopedSetting, DefaultSettingValue("White")]
@@ -354,13 +354,13 @@ namespace PhotoResizerExpert.Properties
         [UserScopedSetting, DefaultSettingValue("Black")]
         public Color CanvasBackgroundColor { get { return (Color)this["CanvasBackgroundColor"]; } set { this["CanvasBackgroundColor"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("0")]
+        [UserScopedSetting, DefaultSettingValue("110")]
         public float CanvasWidth { get { return (float)this["CanvasWidth"]; } set { this["CanvasWidth"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("0")]
+        [UserScopedSetting, DefaultSettingValue("110")]
         public float CanvasHeight { get { return (float)this["CanvasHeight"]; } set { this["CanvasHeight"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("0")]
+        [UserScopedSetting, DefaultSettingValue("1")]
         public int CanvasSizeFormat { get { return (int)this["CanvasSizeFormat"]; } set { this["CanvasSizeFormat"] = value; } }
 
         [UserScopedSetting, DefaultSettingValue("True")]
@@ -414,13 +414,13 @@ namespace PhotoResizerExpert.Properties
         [UserScopedSetting, DefaultSettingValue("0")]
         public int AddTextOffsetY { get { return (int)this["AddTextOffsetY"]; } set { this["AddTextOffsetY"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("100")]
+        [UserScopedSetting, DefaultSettingValue("200")]
         public int AddTextOpacity { get { return (int)this["AddTextOpacity"]; } set { this["AddTextOpacity"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("")]
+        [UserScopedSetting, DefaultSettingValue("Sample text")]
         public string AddTextText { get { return (string)this["AddTextText"]; } set { this["AddTextText"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("White")]
+        [UserScopedSetting, DefaultSettingValue("Gray")]
         public Color AddTextFontColor { get { return (Color)this["AddTextFontColor"]; } set { this["AddTextFontColor"] = value; } }
 
         [UserScopedSetting, DefaultSettingValue("100")]
