@@ -19,10 +19,18 @@ namespace PhotoResizerExpert
 
         /// <summary>
         /// Loaded from the file, so the EXIF property items come along (Mono reads them only so).
+        /// An indexed image (GIF) comes as a 32-bit copy, since the effects write its pixels.
         /// </summary>
         public static Image LoadImage(string path)
         {
-            return Image.FromFile(path);
+            Image image = Image.FromFile(path);
+            if ((image.PixelFormat & PixelFormat.Indexed) == 0)
+            {
+                return image;
+            }
+            Bitmap copy = new Bitmap(image);
+            image.Dispose();
+            return copy;
         }
 
         /// <summary>
