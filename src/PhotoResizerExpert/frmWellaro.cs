@@ -1,13 +1,10 @@
 namespace PhotoResizerExpert
 {
     /// <summary>
-    /// A modal dialog with a text and a close button.
+    /// A modal dialog with a text and a close button; nothing says more of it, so it is the about
+    /// dialog's text and button.
     /// </summary>
-    public partial class frmWellaro : CustomForm
+    public class frmWellaro : frmAbout
     {
-        public frmWellaro()
-        {
-            InitializeComponent();
-        }
     }
 }
