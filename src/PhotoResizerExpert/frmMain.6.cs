@@ -321,6 +321,11 @@ namespace PhotoResizerExpert
         private void FillPreview()
         {
             GetGridImages();
+            // Mono sizes auto-sized columns only once, so they are fitted to the rows again here.
+            if (autoSizeMenuItem.Checked)
+            {
+                fileGrid.AutoResizeColumns();
+            }
             if (fileGrid.CurrentCell == null && fileGrid.Rows.Count > 0)
             {
                 fileGrid.CurrentCell = fileGrid.Rows[0].Cells[0];

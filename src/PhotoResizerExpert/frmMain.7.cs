@@ -187,6 +187,7 @@ namespace PhotoResizerExpert
                 return;
             }
             string folder = batchOutputs.Count > 0 ? Path.GetDirectoryName(batchOutputs[0]) : null;
+            FillPreview();
             if (Settings.Default.ShowOperationCompletedMessage)
             {
                 ShellUtilities.ShowMessage(batchOutputs.Count + " of " + batchFiles.Length + " images written.");

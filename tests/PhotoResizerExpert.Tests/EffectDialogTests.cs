@@ -19,6 +19,31 @@ namespace PhotoResizerExpert.Tests
         }
 
         [Fact]
+        public void ColorFilterAndReplaceColorLoadAndOkWriteSettings()
+        {
+            S.RGBR = 30;
+            using (frmRedGreenBlue f = new frmRedGreenBlue())
+            {
+                f.Show();
+                Assert.Equal(30, f.trcRed.Value);
+                f.trcBlue.Value = -200;
+                TestUtil.Call(f, "cmdOK_Click", null, null);
+            }
+            Assert.Equal(-200, S.RGBB);
+            S.ReplaceColorThreshold = 10;
+            using (frmReplaceColor f = new frmReplaceColor())
+            {
+                f.Show();
+                Assert.Equal(10, f.tbReplaceColor.Value);
+                f.tbReplaceColor.Value = 40;
+                f.lblToColor.BackColor = Color.Lime;
+                TestUtil.Call(f, "btnOK_Click", null, null);
+            }
+            Assert.Equal(40, S.ReplaceColorThreshold);
+            Assert.Equal(Color.Lime.ToArgb(), S.ReplaceColorTo.ToArgb());
+        }
+
+        [Fact]
         public void BrightnessContrastOkWritesSettings()
         {
             using (frmBrightnessContrast f = new frmBrightnessContrast())
