@@ -1,14 +1,13 @@
 namespace PhotoResizerExpert
 {
     /// <summary>
-    /// Entries of the output folder list and the name of the file table's original-name column.
+    /// Entries of the output folder list, and the image types the program takes.
     /// </summary>
     public static class Constants
     {
         public const string SubfolderOfSourceFile = "Resized subfolder of the source folder";
         public const string SameFolderOfSourceFile = "Same folder as the source file";
         public const string User_Defined = "User defined...";
-        public const string OriginalFileName = "Original File Name";
         /// <summary>
         /// The image files the program takes (ShellUtilities.SupportedExtensions is a hidden string).
         /// </summary>
