@@ -66,8 +66,16 @@ namespace PhotoResizerExpert
         private static string Replace(string name, string find, string replacement, bool wildcards, bool regExp)
         {
             if (find == "") return name;
-            if (wildcards) find = Regex.Escape(find).Replace(@"\*", ".*").Replace(@"\?", ".");
+            if (wildcards) find = WildcardPattern(find);
             return wildcards || regExp ? Regex.Replace(name, find, replacement) : name.Replace(find, replacement);
+        }
+
+        /// <summary>
+        /// A wildcard as a regular expression: * any run of characters, ? one character.
+        /// </summary>
+        public static string WildcardPattern(string wildcard)
+        {
+            return Regex.Escape(wildcard).Replace(@"\*", ".*").Replace(@"\?", ".");
         }
 
         /// <summary>

@@ -167,7 +167,7 @@ namespace PhotoResizerExpert
         {
             foreach (string pattern in patterns.Split(new char[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                if (pattern.Trim() != "" && Regex.IsMatch(name, "^" + Regex.Escape(pattern.Trim()).Replace(@"\*", ".*").Replace(@"\?", ".") + "$", RegexOptions.IgnoreCase))
+                if (pattern.Trim() != "" && Regex.IsMatch(name, "^" + OutputPaths.WildcardPattern(pattern.Trim()) + "$", RegexOptions.IgnoreCase))
                 {
                     return true;
                 }
