@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace PhotoResizerExpert
 {
     /// <summary>
@@ -12,5 +14,10 @@ namespace PhotoResizerExpert
         /// The image files the program takes (ShellUtilities.SupportedExtensions is a hidden string).
         /// </summary>
         public static readonly string[] ImageExtensions = { ".jpg", ".jpeg", ".png", ".bmp", ".gif", ".tif", ".tiff", ".ico" };
+        /// <summary>
+        /// The open dialogs' pattern of those files, in lower and upper case (Mono's dialogs match
+        /// it case-sensitively).
+        /// </summary>
+        public static readonly string ImagePattern = "*" + string.Join(";*", ImageExtensions.Concat(ImageExtensions.Select(e => e.ToUpper())));
     }
 }

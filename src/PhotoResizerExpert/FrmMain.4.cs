@@ -690,6 +690,7 @@ namespace PhotoResizerExpert
             keepOriginalCheck.ForeColor = Color.DarkBlue;
             keepOriginalCheck.Name = StringTable.Get(42417);
             keepOriginalCheck.UseVisualStyleBackColor = false;
+            keepOriginalCheck.CheckedChanged += new EventHandler(CurrentRowChanged);
 
             // dimensionsLabel
             resources.ApplyResources(dimensionsLabel, StringTable.Get(42438));

@@ -19,18 +19,23 @@ namespace PhotoResizerExpert
 
         /// <summary>
         /// Loaded from the file, so the EXIF property items come along (Mono reads them only so).
-        /// An indexed image (GIF) comes as a 32-bit copy, since the effects write its pixels.
+        /// An indexed image (GIF) comes as a 32-bit copy, since the effects write its pixels. An
+        /// image without a stored resolution (libgdiplus reads it as 0) has 96 dpi, as on Windows.
         /// </summary>
         public static Image LoadImage(string path)
         {
             Image image = Image.FromFile(path);
-            if ((image.PixelFormat & PixelFormat.Indexed) == 0)
+            if ((image.PixelFormat & PixelFormat.Indexed) != 0)
             {
-                return image;
+                Bitmap copy = new Bitmap(image);
+                image.Dispose();
+                image = copy;
             }
-            Bitmap copy = new Bitmap(image);
-            image.Dispose();
-            return copy;
+            if (image.HorizontalResolution == 0f || image.VerticalResolution == 0f)
+            {
+                ((Bitmap)image).SetResolution(96f, 96f);
+            }
+            return image;
         }
 
         /// <summary>

@@ -148,8 +148,6 @@ namespace PhotoResizerExpert
             Write(Properties.Settings.Default.OCWidth, typeof(bool));
             Write(Properties.Settings.Default.OCHeight, typeof(bool));
             Write(Properties.Settings.Default.OZip, typeof(bool));
-            // OZipName is saved, but ReadProfile reads this line into a local and drops it, so the
-            // value is never restored.
             Write(Properties.Settings.Default.OZipName, typeof(string));
             Write(Properties.Settings.Default.OutputFolderText, typeof(string));
             Write(Properties.Settings.Default.OOnlyCopy, typeof(bool));
@@ -158,9 +156,6 @@ namespace PhotoResizerExpert
             Write(Properties.Settings.Default.TempZipDir, typeof(string));
             Write(Properties.Settings.Default.TotalIndex, typeof(int));
             Write(Properties.Settings.Default.ORAR, typeof(bool));
-            // ORARName, ORARExeFilepath and the three OArchiveOther text values are also read back
-            // only into unused locals. The lines must still be written so that later fields keep
-            // their positions.
             Write(Properties.Settings.Default.ORARName, typeof(string));
             Write(Properties.Settings.Default.ORARExeFilepath, typeof(string));
             Write(Properties.Settings.Default.OArchiveOther, typeof(bool));
@@ -418,8 +413,7 @@ namespace PhotoResizerExpert
             Properties.Settings.Default.OCWidth = (bool)Read(typeof(bool));
             Properties.Settings.Default.OCHeight = (bool)Read(typeof(bool));
             Properties.Settings.Default.OZip = (bool)Read(typeof(bool));
-            // This line holds OZipName. It is read only to advance past it and is discarded.
-            string strVal = (string)Read(typeof(string));
+            Properties.Settings.Default.OZipName = (string)Read(typeof(string));
             Properties.Settings.Default.OutputFolderText = (string)Read(typeof(string));
             Properties.Settings.Default.OOnlyCopy = (bool)Read(typeof(bool));
             Properties.Settings.Default.OKeepCreationDate = (bool)Read(typeof(bool));
@@ -427,16 +421,12 @@ namespace PhotoResizerExpert
             Properties.Settings.Default.TempZipDir = (string)Read(typeof(string));
             Properties.Settings.Default.TotalIndex = (int)Read(typeof(int));
             Properties.Settings.Default.ORAR = (bool)Read(typeof(bool));
-            // These hold ORARName and ORARExeFilepath. They are read only to keep position and are
-            // not applied.
-            string v1 = (string)Read(typeof(string));
-            string v2 = (string)Read(typeof(string));
+            Properties.Settings.Default.ORARName = (string)Read(typeof(string));
+            Properties.Settings.Default.ORARExeFilepath = (string)Read(typeof(string));
             Properties.Settings.Default.OArchiveOther = (bool)Read(typeof(bool));
-            // These hold OArchiveOtherName, OArchiveOtherExeFilepath and OArchiveOtherArguments.
-            // They are read only to keep position.
-            string v3 = (string)Read(typeof(string));
-            string v4 = (string)Read(typeof(string));
-            string v5 = (string)Read(typeof(string));
+            Properties.Settings.Default.OArchiveOtherName = (string)Read(typeof(string));
+            Properties.Settings.Default.OArchiveOtherExeFilepath = (string)Read(typeof(string));
+            Properties.Settings.Default.OArchiveOtherArguments = (string)Read(typeof(string));
             Properties.Settings.Default.CopyEXIFInformation = (bool)Read(typeof(bool));
             Properties.Settings.Default.ClearEXIFInformation = (bool)Read(typeof(bool));
             Properties.Settings.Default.ORename = (bool)Read(typeof(bool));

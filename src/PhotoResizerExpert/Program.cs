@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using App.Helpers;
 
 [assembly: InternalsVisibleTo("PhotoResizerExpert.Tests")]
 
@@ -18,6 +19,8 @@ namespace PhotoResizerExpert
             if (args.Length <= 1)
             {
                 Application.EnableVisualStyles();
+                // An exception in a handler is shown and the window stays (Mono would end the program).
+                Application.ThreadException += (sender, e) => ShellUtilities.ShowError(e.Exception);
                 Application.Run(frmMain.Instance);
                 return 0;
             }

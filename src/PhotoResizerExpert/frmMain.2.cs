@@ -146,6 +146,9 @@ namespace PhotoResizerExpert {
 				if( !isOutputFolderExists ) {
 					return;
 				}
+				// The preview reads the settings, so the controls' current values are saved first,
+				// as the Resize button does.
+				SaveProfile();
 
 				this.Cursor = Cursors.WaitCursor;
 

@@ -108,7 +108,7 @@ namespace PhotoResizerExpert
         private void AddFiles(object sender, EventArgs e)
         {
             openDataDialog.Multiselect = true;
-            openDataDialog.Filter = "Images|*" + string.Join(";*", Constants.ImageExtensions);
+            openDataDialog.Filter = "Images|" + Constants.ImagePattern;
             if (openDataDialog.ShowDialog(this) == DialogResult.OK)
             {
                 AddDroppedItems(openDataDialog.FileNames);
@@ -288,7 +288,8 @@ namespace PhotoResizerExpert
         }
 
         /// <summary>
-        /// Shows the row's image scaled into the preview box, and its size beside it.
+        /// Shows the row's image scaled into the preview box while "Show preview" is ticked, and its
+        /// size beside it.
         /// </summary>
         private void ShowRowPreview(int index)
         {
@@ -298,7 +299,7 @@ namespace PhotoResizerExpert
                 using (Bitmap image = frmPreviewImage.ReadBitmap(fileGrid.Rows[index].Cells[StringTable.Get(37766)].Value.ToString()))
                 {
                     float scale = Math.Min(1f, Math.Min((float)previewPicture.Width / image.Width, (float)previewPicture.Height / image.Height));
-                    previewPicture.Image = new Bitmap(image, Math.Max(1, (int)(image.Width * scale)), Math.Max(1, (int)(image.Height * scale)));
+                    previewPicture.Image = keepOriginalCheck.Checked ? new Bitmap(image, Math.Max(1, (int)(image.Width * scale)), Math.Max(1, (int)(image.Height * scale))) : null;
                     dimensionsLabel.Text = image.Width + " x " + image.Height;
                 }
             }

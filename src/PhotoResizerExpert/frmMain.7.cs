@@ -23,6 +23,7 @@ namespace PhotoResizerExpert
         private string batchRoot;
         private float batchWidth;
         private float batchHeight;
+        private bool batchKeepsSize;
         private int nextRow;
         private int finishedRows;
         private int runningWorkers;
@@ -56,6 +57,8 @@ namespace PhotoResizerExpert
             batchOutputDir = cmbOutputDir.Text;
             batchWidth = chkWidth.Checked ? (float)nudWidth.Value : 0f;
             batchHeight = chkHeight.Checked ? (float)nudHeight.Value : 0f;
+            // The entry without a profile keeps each image's own size.
+            batchKeepsSize = cmbProfile.SelectedIndex == 1;
             batchOutputs.Clear();
             nextRow = finishedRows = 0;
             ActionStopped = false;
@@ -124,11 +127,14 @@ namespace PhotoResizerExpert
                         if (edited != image) image.Dispose();
                         image = edited;
                     }
-                    Image resized = ImageResizer.ResizeImage((Bitmap)image, batchWidth, batchHeight, batchWidth == 0f || batchHeight == 0f,
-                        s.OSizeFormat == 0, s.OSizeFormat == 1, s.OSizeFormat == 2, s.OSizeFormat == 3, s.OSizeFormat == 4, s.OSizeFormat == 5,
-                        s.AspectRatio, (float)s.AspectRatioValue);
-                    if (resized != image) image.Dispose();
-                    image = resized;
+                    if (!batchKeepsSize)
+                    {
+                        Image resized = ImageResizer.ResizeImage((Bitmap)image, batchWidth, batchHeight, batchWidth == 0f || batchHeight == 0f,
+                            s.OSizeFormat == 0, s.OSizeFormat == 1, s.OSizeFormat == 2, s.OSizeFormat == 3, s.OSizeFormat == 4, s.OSizeFormat == 5,
+                            s.AspectRatio, (float)s.AspectRatioValue);
+                        if (resized != image) image.Dispose();
+                        image = resized;
+                    }
                 }
                 string name = OutputPaths.Name(s.OFilenamePattern, f, counter, image.Width, image.Height)
                     + (s.OOnlyCopy ? Path.GetExtension(f) : ImageHelper.OutputExtension(f));
@@ -154,10 +160,14 @@ namespace PhotoResizerExpert
             return s.OOnlyCopy ? "Copied" : "Resized";
         }
 
+        /// <summary>
+        /// Asked on the window's thread; a run without a window (command line, /from, /watch) has
+        /// no handle to invoke on and asks directly.
+        /// </summary>
         private bool AskOverwrite(string outputFile)
         {
-            return (bool)Invoke(new Func<bool>(() =>
-                ShellUtilities.AskYesNoDefaultNo(outputFile + "\n\nOverwrite?", Text) == DialogResult.Yes));
+            Func<bool> ask = () => ShellUtilities.AskYesNoDefaultNo(outputFile + "\n\nOverwrite?", Text) == DialogResult.Yes;
+            return IsHandleCreated ? (bool)Invoke(ask) : ask();
         }
 
         private void bwResize_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -207,8 +217,8 @@ namespace PhotoResizerExpert
         }
 
         /// <summary>
-        /// The entries that follow each source (1 and 2) need no folder; any other text must be a
-        /// full path, whose folder is made when missing.
+        /// The entries that follow each source (1 and 2) need no folder; any other text is a folder,
+        /// made when missing; a relative one is taken from the current folder and put in the box.
         /// </summary>
         private bool CheckOutputFolderExists()
         {
@@ -219,7 +229,7 @@ namespace PhotoResizerExpert
             }
             try
             {
-                if (!Path.IsPathRooted(folder)) throw new DirectoryNotFoundException();
+                if (!Path.IsPathRooted(folder)) cmbOutputDir.Text = folder = Path.GetFullPath(folder);
                 Directory.CreateDirectory(folder);
                 return true;
             }

@@ -103,7 +103,7 @@ namespace PhotoResizerExpert
             this.btnCancel.Image = ButtonImages.exit;
             this.btnCancel.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.btnCancel.Name = "btnCancel";
-            this.dlgOpen.Filter = "Images|*" + string.Join(";*", Constants.ImageExtensions) + "|All files|*.*";
+            this.dlgOpen.Filter = "Images|" + Constants.ImagePattern + "|All files|*.*";
             this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnCancel;
             resources.ApplyResources(this, "$this");

@@ -1,6 +1,7 @@
 // The folder watcher, the main program's companion: it reads the folder and profile pairs and the main
 // program's path that frmFolderWatchers saves in the registry, watches each folder and runs the main
-// program's command line for each new image. It reads the pairs again when the restart file appears.
+// program's command line for each new image, one run at a time. It reads the pairs again when the
+// restart file appears.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -13,14 +14,15 @@ namespace PhotoResizerExpert
     static class WatchAndResize
     {
         static readonly List<FileSystemWatcher> watchers = new List<FileSystemWatcher>();
+        static readonly object runs = new object();
         static string loaded;
 
         static void Main()
         {
-            Load();
-            EndOtherWatchers();
             string restartFolder = Path.GetDirectoryName(StringsExpert.RestartWatchersFile);
             Directory.CreateDirectory(restartFolder);
+            EndIfAnotherWatches();
+            Load();
             FileSystemWatcher restart = new FileSystemWatcher(restartFolder, Path.GetFileName(StringsExpert.RestartWatchersFile));
             restart.Created += (s, e) => Load();
             restart.Changed += (s, e) => Load();
@@ -60,8 +62,10 @@ namespace PhotoResizerExpert
         }
 
         /// <summary>
-        /// Waits until the new image stops growing, then runs "main.exe file /size:profile /watch". The
-        /// unspecified entry names no profile; the entry without a profile is the command line's "original".
+        /// Waits until the new image stops growing, then runs "main.exe file /size:profile /watch" and
+        /// waits for it to end: runs at the same time would read user.config while another writes it.
+        /// The unspecified entry names no profile; the entry without a profile is the command line's
+        /// "original".
         /// </summary>
         static void Resize(string file, string profile)
         {
@@ -71,17 +75,22 @@ namespace PhotoResizerExpert
             if (profile == StringsExpert.ProfileForNormalImageSize) profile = "original";
             string args = "\"" + file + "\"" + (profile == StringsExpert.Unspecified ? "" : " \"/size:" + profile + "\"") + " /watch";
             string exe = RegistryHelper.GetValue(StringsExpert.KeyStart, StringsExpert.ParamStartingFolder);
-            Console.WriteLine("\"" + exe + "\" " + args);
-            if (Environment.OSVersion.Platform == PlatformID.Win32NT) Process.Start(exe, args);
-            else Process.Start("mono", "\"" + exe + "\" " + args);
+            lock (runs)
+            {
+                Console.WriteLine("\"" + exe + "\" " + args);
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT) Process.Start(exe, args).WaitForExit();
+                else Process.Start("mono", "\"" + exe + "\" " + args).WaitForExit();
+            }
         }
 
         /// <summary>
         /// Mono names every managed process after its runtime, so GetProcessesByName cannot find a
-        /// watcher there: a new watcher, once watching, ends the ones before it, found by their command
-        /// line, that use the same home folder (Mono keeps the registry there).
+        /// watcher there, and the main program starts one that is already running: a new watcher that
+        /// finds another, by its command line, using the same home folder (Mono keeps the registry
+        /// there), leaves it running with the images it has queued, has it read the pairs again
+        /// through the restart file, and ends itself.
         /// </summary>
-        static void EndOtherWatchers()
+        static void EndIfAnotherWatches()
         {
             if (Environment.OSVersion.Platform != PlatformID.Unix) return;
             foreach (string dir in Directory.GetDirectories("/proc"))
@@ -91,7 +100,10 @@ namespace PhotoResizerExpert
                     int pid = int.Parse(Path.GetFileName(dir));
                     if (pid != Process.GetCurrentProcess().Id && File.ReadAllText(dir + "/cmdline").Contains(StringsExpert.AppWatchAndResizeInConfigFolder) &&
                         File.ReadAllText(dir + "/environ").Split('\0').Contains("HOME=" + Environment.GetEnvironmentVariable("HOME")))
-                        Process.GetProcessById(pid).Kill();
+                    {
+                        File.WriteAllText(StringsExpert.RestartWatchersFile, DateTime.Now.ToString("o"));
+                        Environment.Exit(0);
+                    }
                 }
                 catch
                 {

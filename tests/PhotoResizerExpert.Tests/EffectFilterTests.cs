@@ -79,13 +79,23 @@ namespace PhotoResizerExpert.Tests
         }
 
         [Fact]
-        public void CanvasCentresTheImageOnTheSizeInItsUnit()
+        public void CanvasPlacesTheImageByItsAlignmentOnTheSizeInItsUnit()
         {
             Bitmap img = Image(30, 20, Color.Red);
+            Properties.Settings.Default.CanvasImageAlign = 4;
             Bitmap canvas = CanvasResizer.Canvas(img, 50, 40, Color.Blue, true, true, false, false, false, false, false);
             Assert.Equal(new Size(50, 40), canvas.Size);
             Assert.Equal(Color.Blue.ToArgb(), canvas.GetPixel(9, 20).ToArgb());
             Assert.Equal(Color.Red.ToArgb(), canvas.GetPixel(10, 10).ToArgb());
+            // Top left and bottom right, row by row as the dialog's positions.
+            foreach (int align in new[] { 0, 8 })
+            {
+                Properties.Settings.Default.CanvasImageAlign = align;
+                canvas = CanvasResizer.Canvas(img, 50, 40, Color.Blue, true, true, false, false, false, false, false);
+                Assert.Equal(Color.Red.ToArgb(), canvas.GetPixel(align * 49 / 8, align * 39 / 8).ToArgb());
+                Assert.Equal(Color.Blue.ToArgb(), canvas.GetPixel(49 - align * 49 / 8, 39 - align * 39 / 8).ToArgb());
+            }
+            Properties.Settings.Default.CanvasImageAlign = 4;
             Assert.Equal(new Size(60, 30), CanvasResizer.Canvas(img, 200, 150, Color.Blue, true, false, true, false, false, false, false).Size);
         }
 

@@ -131,6 +131,13 @@ namespace PhotoResizerExpert.Tests
             DataGridView grid = Grid(main);
             grid.CurrentCell = grid.Rows[1].Cells[0];
             Assert.Equal("800 x 600", Dimensions(main));
+            // Unticking "Show preview" blanks the box; ticking shows the row again.
+            CheckBox showPreview = TestUtil.Field<CheckBox>(main, "keepOriginalCheck");
+            PictureBox box = TestUtil.Field<PictureBox>(main, "previewPicture");
+            showPreview.Checked = false;
+            Assert.Null(box.Image);
+            showPreview.Checked = true;
+            Assert.NotNull(box.Image);
             Click(main, "OnMenuOptionsClick");
             frmPreviewImage preview = Application.OpenForms.OfType<frmPreviewImage>().Last();
             Assert.Equal(new Size(800, 600), preview.picImage.Image.Size);

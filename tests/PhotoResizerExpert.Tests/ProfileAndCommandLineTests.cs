@@ -17,7 +17,10 @@ namespace PhotoResizerExpert.Tests
         {
             frmMain main = TestUtil.MainWindow();
             CheckedListBox effects = TestUtil.Field<CheckedListBox>(main, "editingList");
+            TextBox zipName = TestUtil.Field<TextBox>(main, "profileTagBox"), otherArguments = TestUtil.Field<TextBox>(main, "archiveOtherArgumentsBox");
             main.nudWidth.Value = 640;
+            zipName.Text = "a.zip";
+            otherArguments.Text = "-a";
             main.cmbImageFormat.SelectedIndex = 2;
             TestUtil.Field<TextBox>(main, "find1Box").Text = "IMG";
             effects.SetItemChecked(10, true);
@@ -28,6 +31,9 @@ namespace PhotoResizerExpert.Tests
             main.cmbImageFormat.SelectedIndex = 0;
             effects.SetItemChecked(10, false);
             Properties.Settings.Default.BBrightness = 0;
+            zipName.Text = "z.zip";
+            otherArguments.Text = "-z";
+            TestUtil.Call(main, "SaveProfile");
 
             main.cmbProfile.Items.Add("Web");
             main.cmbProfile.SelectedItem = "Web";
@@ -36,6 +42,7 @@ namespace PhotoResizerExpert.Tests
             Assert.Equal("IMG", TestUtil.Field<TextBox>(main, "find1Box").Text);
             Assert.True(effects.GetItemChecked(10));
             Assert.Equal(40, Properties.Settings.Default.BBrightness);
+            Assert.Equal(new[] { "a.zip", "-a" }, new[] { zipName.Text, otherArguments.Text });
             Assert.Contains("Web", Profile.GetProfileNames());
             Profile.DeleteProfile("Web");
             Assert.DoesNotContain("Web", Profile.GetProfileNames());
@@ -77,6 +84,8 @@ namespace PhotoResizerExpert.Tests
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PhotoResizerExpert.exe");
             ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\" " + arguments) { UseShellExecute = false, RedirectStandardOutput = true };
             info.EnvironmentVariables["HOME"] = home;
+            // Run from the folder that holds the home and the images.
+            info.WorkingDirectory = Path.GetDirectoryName(home);
             return Process.Start(info);
         }
 
@@ -111,6 +120,14 @@ namespace PhotoResizerExpert.Tests
             using (Image a = Image.FromFile(Path.Combine(output, "a_h.jpg")))
             {
                 Assert.Equal(100, a.Height);
+            }
+            // The entry without a profile keeps each size; a relative folder is the current folder's.
+            Assert.Equal(0, RunProgram(home, "a.jpg folder/b.bmp /size:original /outputdir:orig"));
+            using (Image a = Image.FromFile(Path.Combine(dir, "orig", "a.jpg")))
+            using (Image b = Image.FromFile(Path.Combine(dir, "orig", "b.bmp")))
+            {
+                Assert.Equal(new Size(1200, 800), a.Size);
+                Assert.Equal(new Size(800, 600), b.Size);
             }
             Assert.NotEqual(0, RunProgram(home, "\"" + Path.Combine(dir, "a.jpg") + "\" /width:abc"));
             Assert.NotEqual(0, RunProgram(home, "\"" + Path.Combine(dir, "a.jpg") + "\" /size:NoSuchProfile"));

@@ -196,8 +196,10 @@ namespace PhotoResizerExpert.Tests
         [Fact]
         public void UnitsAndAspectRatioGiveTheSize()
         {
-            Bitmap image = new Bitmap(1200, 800);
-            image.SetResolution(96, 96);
+            // A BMP stores no resolution; it loads with 96 dpi, as on Windows.
+            string bmp = Path.Combine(NewFolder(), "a.bmp");
+            new Bitmap(1200, 800).Save(bmp, ImageFormat.Bmp);
+            Bitmap image = (Bitmap)ImageHelper.LoadImage(bmp);
             Func<float, float, int, float, Size> resize = (w, h, unit, ratio) => ImageResizer.ResizeImage(image, w, h, w == 0 || h == 0,
                 unit == 0, unit == 1, unit == 2, unit == 3, unit == 4, unit == 5, ratio > 0, ratio).Size;
             Assert.Equal(new Size(300, 400), resize(0, 400, 0, 0.75f));

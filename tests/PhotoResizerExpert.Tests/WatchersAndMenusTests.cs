@@ -62,8 +62,9 @@ namespace PhotoResizerExpert.Tests
             ListViewItem pair = TestUtil.Field<ListView>(form, "lstWatchers").Items.Cast<ListViewItem>().Single();
             Assert.Equal(new[] { folder, "Web" }, new[] { pair.Text, pair.SubItems[1].Text });
 
-            // A new watcher ends the one before it, has the main program resize each new image with
-            // its profile, and reads the pairs again when the restart file appears.
+            // A second watcher of the same home leaves the first running and ends itself; the first
+            // has the main program resize each new image with its profile, one run at a time, and
+            // reads the pairs again when the restart file appears.
             Settings.Default.OWidth = 200;
             Settings.Default.OCWidth = true;
             Settings.Default.OCHeight = false;
@@ -79,12 +80,13 @@ namespace PhotoResizerExpert.Tests
             Settings.Default.Reload();
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PhotoResizerExpert.exe");
             RegistryHelper.SetValue(StringsExpert.KeyStart, StringsExpert.ParamStartingFolder, exe);
-            Process first = StartWatcher(false);
-            Thread.Sleep(1000);
             Process watcher = StartWatcher(true);
+            Thread.Sleep(1000);
+            Process second = StartWatcher(false);
             try
             {
-                Assert.True(first.WaitForExit(5000));
+                Assert.True(second.WaitForExit(5000));
+                Assert.False(watcher.HasExited);
                 Assert.Equal("\"" + exe + "\" \"" + Path.Combine(folder, "a.png") + "\" \"/size:Web\" /watch", NextLine(watcher, folder, "a.png"));
                 Assert.Equal(200, ResizedWidth(Path.Combine(folder, "Resized", "a.png")));
                 RegistryHelper.SetValue(StringsExpert.KeyStart, StringsExpert.ParamProfile, StringsExpert.Unspecified + StringsExpert.OR);
@@ -92,6 +94,9 @@ namespace PhotoResizerExpert.Tests
                 Thread.Sleep(1000);
                 Assert.Equal("\"" + exe + "\" \"" + Path.Combine(folder, "b.jpg") + "\" /watch", NextLine(watcher, folder, "b.jpg"));
                 Assert.NotEqual(0, ResizedWidth(Path.Combine(folder, "Resized", "b.jpg")));
+                string[] together = Enumerable.Range(0, 8).Select(i => i + ".png").ToArray();
+                foreach (string image in together) new Bitmap(40, 30).Save(Path.Combine(folder, image));
+                Assert.All(together, image => Assert.Equal(200, ResizedWidth(Path.Combine(folder, "Resized", image))));
             }
             finally
             {

@@ -288,7 +288,7 @@ namespace PhotoResizerExpert.Properties
         [UserScopedSetting, DefaultSettingValue("False")]
         public bool DeleteOriginalImages { get { return (bool)this["DeleteOriginalImages"]; } set { this["DeleteOriginalImages"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("0")]
+        [UserScopedSetting, DefaultSettingValue("4")]
         public int CanvasImageAlign { get { return (int)this["CanvasImageAlign"]; } set { this["CanvasImageAlign"] = value; } }
 
         [UserScopedSetting, DefaultSettingValue("")]
