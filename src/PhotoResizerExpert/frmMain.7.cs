@@ -35,7 +35,9 @@ namespace PhotoResizerExpert
             RotateFlipType.Rotate90FlipX, RotateFlipType.Rotate90FlipNone, RotateFlipType.Rotate270FlipX, RotateFlipType.Rotate270FlipNone };
 
         /// <summary>
-        /// Starts the batch on OThreads workers; while one runs, the same button stops it.
+        /// Starts the batch on OThreads workers; while one runs, the same button stops it. The stop
+        /// flag is cleared here, once: a worker that cleared it as it started (as an
+        /// InitializedBackgroundWorker does) would undo a stop pressed before it started.
         /// </summary>
         public void tsbResizeImages_Click(object sender, EventArgs e)
         {
@@ -67,7 +69,7 @@ namespace PhotoResizerExpert
             runningWorkers = Math.Max(1, Math.Min(Settings.Default.OThreads, batchFiles.Length));
             for (int i = 0; i < runningWorkers; i++)
             {
-                BackgroundWorker worker = new InitializedBackgroundWorker();
+                BackgroundWorker worker = new BackgroundWorker();
                 worker.WorkerReportsProgress = true;
                 worker.DoWork += bwResize_DoWork;
                 worker.ProgressChanged += bwResize_ProgressChanged;

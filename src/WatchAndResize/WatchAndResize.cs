@@ -65,7 +65,8 @@ namespace PhotoResizerExpert
         /// Waits until the new image stops growing, then runs "main.exe file /size:profile /watch" and
         /// waits for it to end: runs at the same time would read user.config while another writes it.
         /// The unspecified entry names no profile; the entry without a profile is the command line's
-        /// "original".
+        /// "original". Mono's registry cannot be read from two threads at once, so the program's
+        /// path is read under the watchers' lock, as Load reads the pairs.
         /// </summary>
         static void Resize(string file, string profile)
         {
@@ -74,7 +75,8 @@ namespace PhotoResizerExpert
                 size = new FileInfo(file).Length;
             if (profile == StringsExpert.ProfileForNormalImageSize) profile = "original";
             string args = "\"" + file + "\"" + (profile == StringsExpert.Unspecified ? "" : " \"/size:" + profile + "\"") + " /watch";
-            string exe = RegistryHelper.GetValue(StringsExpert.KeyStart, StringsExpert.ParamStartingFolder);
+            string exe;
+            lock (watchers) exe = RegistryHelper.GetValue(StringsExpert.KeyStart, StringsExpert.ParamStartingFolder);
             lock (runs)
             {
                 Console.WriteLine("\"" + exe + "\" " + args);

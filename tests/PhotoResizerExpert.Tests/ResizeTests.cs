@@ -106,18 +106,16 @@ namespace PhotoResizerExpert.Tests
             foreach (string copy in copies) File.Copy(jpg, copy);
             main.cmbOutputDir.Text = Path.Combine(dir, "out");
             main.txtFilenamePattern.Text = "%filename%";
-            // The toolbar button stops the running batch once its first row is written.
-            System.Data.DataRowChangeEventHandler stop = (o, e) => { if (main.Working && !main.ActionStopped) main.tsbResizeImages_Click(null, null); };
-            main.dataTable.RowChanged += stop;
-            try
-            {
-                Run(main, copies);
-            }
-            finally
-            {
-                main.dataTable.RowChanged -= stop;
-            }
-            Assert.InRange(Directory.GetFiles(Path.Combine(dir, "out")).Length, 1, 29);
+            // The toolbar button, pressed again while the batch runs, stops it: each worker ends with
+            // the row it holds, and the rows not reached read as new.
+            main.dataTable.Rows.Clear();
+            foreach (string copy in copies) main.AddFile(copy);
+            Settings.Default.ShowOperationCompletedMessage = Settings.Default.ExploreOutputFolderWhenFinished = false;
+            main.tsbResizeImages_Click(null, null);
+            main.tsbResizeImages_Click(null, null);
+            while (main.Working) Application.DoEvents();
+            Assert.InRange(Directory.GetFiles(Path.Combine(dir, "out")).Length, 0, Settings.Default.OThreads);
+            Assert.Equal("Ready", main.dataTable.Rows[29][StringTable.Get(35017)]);
         }
 
         [Fact]

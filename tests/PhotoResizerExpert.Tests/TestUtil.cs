@@ -1,4 +1,6 @@
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using PhotoResizerExpert.Properties;
 using Xunit;
 
@@ -26,10 +28,12 @@ namespace PhotoResizerExpert.Tests
 
         /// <summary>
         /// The main window as the start makes it. The first start's copy from the bundled Profiles
-        /// folder is skipped: the test host does not run from the program's folder.
+        /// folder is skipped: the test host does not run from the program's folder. As in the program,
+        /// the batch workers report on the window's thread (xunit sets a context of its own).
         /// </summary>
         public static frmMain MainWindow()
         {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Settings.Default.InitializedProfiles = true;
             frmMain main = frmMain.Instance;
             if (!main.Visible)
