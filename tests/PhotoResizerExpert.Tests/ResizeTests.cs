@@ -34,12 +34,17 @@ namespace PhotoResizerExpert.Tests
             using (Image image = Image.FromFile(path)) return image.Size;
         }
 
-        static void Run(frmMain main, params string[] files)
+        static void Start(frmMain main, string[] files)
         {
             main.dataTable.Rows.Clear();
             foreach (string file in files) main.AddFile(file);
             Settings.Default.ShowOperationCompletedMessage = Settings.Default.ExploreOutputFolderWhenFinished = false;
             main.tsbResizeImages_Click(null, null);
+        }
+
+        static void Run(frmMain main, params string[] files)
+        {
+            Start(main, files);
             DateTime end = DateTime.Now.AddMinutes(1);
             while (main.Working && DateTime.Now < end) Application.DoEvents();
             Assert.False(main.Working);
@@ -108,10 +113,7 @@ namespace PhotoResizerExpert.Tests
             main.txtFilenamePattern.Text = "%filename%";
             // The toolbar button, pressed again while the batch runs, stops it: each worker ends with
             // the row it holds, and the rows not reached read as new.
-            main.dataTable.Rows.Clear();
-            foreach (string copy in copies) main.AddFile(copy);
-            Settings.Default.ShowOperationCompletedMessage = Settings.Default.ExploreOutputFolderWhenFinished = false;
-            main.tsbResizeImages_Click(null, null);
+            Start(main, copies);
             main.tsbResizeImages_Click(null, null);
             while (main.Working) Application.DoEvents();
             Assert.InRange(Directory.GetFiles(Path.Combine(dir, "out")).Length, 0, Settings.Default.OThreads);
