@@ -34,6 +34,7 @@ namespace PhotoResizerExpert
         {
             // Any exception returns main_img itself rather than a copy, so the result may be the
             // caller's own bitmap and must not be disposed as if it were separate.
+            Bitmap bitmap = null;
             try
             {
                 if (main_img == null)
@@ -101,7 +102,7 @@ namespace PhotoResizerExpert
 
                 // Drawing goes onto a clone so main_img stays unchanged; the caller owns the
                 // returned bitmap.
-                Bitmap bitmap = (Bitmap)main_img.Clone();
+                bitmap = (Bitmap)main_img.Clone();
                 // opacity becomes the brush alpha and must be 0–255; outside that range
                 // Color.FromArgb throws and the catch returns the original image.
                 using (Graphics graphic = Graphics.FromImage(bitmap))
@@ -123,6 +124,7 @@ namespace PhotoResizerExpert
             }
             catch
             {
+                if (bitmap != null) bitmap.Dispose();
                 //using original image to show effect preview for blank inputs
                 return main_img;
 

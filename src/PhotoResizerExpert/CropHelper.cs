@@ -66,15 +66,16 @@ namespace PhotoResizerExpert
                 {
                     if (aspectRatio)
                     {
-                        // With a fixed ratio, a zero side is derived from the other, and both
-                        // values stay percentages of their own axis inside CropPercentage.
+                        // With a fixed ratio, a zero side is derived from the other in pixels and
+                        // passed on as a percentage of its own axis, so width 50 and height 0 on
+                        // a 1000×500 image at ratio 1 give 500×500.
                         if (width == 0)
                         {
-                            return CropPercentage(img, height * aspectRatioValue, height, offsetx, offsety, position);
+                            return CropPercentage(img, height * aspectRatioValue * img.Height / img.Width, height, offsetx, offsety, position);
                         }
                         if (height == 0)
                         {
-                            return CropPercentage(img, width, (width / aspectRatioValue), offsetx, offsety, position);
+                            return CropPercentage(img, width, width * img.Width / (aspectRatioValue * img.Height), offsetx, offsety, position);
                         }
                     }
                     else

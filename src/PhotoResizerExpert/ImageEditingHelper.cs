@@ -144,7 +144,9 @@ namespace PhotoResizerExpert
                 // Create a clone from original image
                 System.Drawing.Image original_image = (System.Drawing.Image)img.Clone();
                 // Each step works on a fresh clone, so in-place operations such as RotateFlip and
-                // the BitmapFilter calls never alter the caller's image.
+                // the BitmapFilter calls never alter the caller's image. The previous step's result
+                // is released once it is cloned; the caller's image, the first input, is not.
+                if (g > 0) img.Dispose();
                 img = null;
                 img = original_image;
 
@@ -159,10 +161,12 @@ namespace PhotoResizerExpert
                         PhotoResizerExpert.Properties.Settings.Default.RGBG,
                         PhotoResizerExpert.Properties.Settings.Default.RGBB);
 
+                    img.Dispose();
                     img = null;
                     // The result is cloned once more, so img does not share an object with cClone.
                     img = (System.Drawing.Image)cClone.Clone();
 
+                    cClone.Dispose();
                     cloneImage.Dispose();
                     cloneImage = null;
                     continue;
@@ -182,9 +186,11 @@ namespace PhotoResizerExpert
                         PhotoResizerExpert.Properties.Settings.Default.BContrast,
                         bGammaPercentFloat);
 
+                    img.Dispose();
                     img = null;
                     img = (System.Drawing.Image)cClone.Clone();
 
+                    cClone.Dispose();
                     cloneImage.Dispose();
                     cloneImage = null;
                     continue;
@@ -228,8 +234,10 @@ namespace PhotoResizerExpert
                         cloneImage = cloneImage2;
                     }
 
+                    img.Dispose();
                     img = null;
                     img = (System.Drawing.Image)cloneImage.Clone();
+                    cloneImage.Dispose();
 
                     continue;
                 }
@@ -248,15 +256,19 @@ namespace PhotoResizerExpert
                     filter.ThresholdValue = PhotoResizerExpert.Properties.Settings.Default.ReplaceColorThreshold;
 
                     // Get Format32bppArgb Copy & Process the filter
+                    System.Drawing.Bitmap argbCopy = ColorManager.Format32bppArgbCopy(cloneImage);
                     System.Drawing.Bitmap cClone = ColorManager.ColorSubstitution(
-                                                    ColorManager.Format32bppArgbCopy(cloneImage),
+                                                    argbCopy,
                                                     filter);
 
+                    img.Dispose();
                     img = null;
                     img = (System.Drawing.Image)cClone.Clone();
 
                     cClone.Dispose();
                     cClone = null;
+                    argbCopy.Dispose();
+                    cloneImage.Dispose();
                     continue;
                 }
                 if (lst[g] == "Crop")
@@ -288,13 +300,14 @@ namespace PhotoResizerExpert
                             PhotoResizerExpert.Properties.Settings.Default.CropPosition);
 
                         // This replaces img only once Crop has returned. The clone passed in is
-                        // disposed afterwards.
+                        // disposed afterwards, unless Crop handed it back uncropped as its result.
+                        img.Dispose();
                         img = cloneImage2;
 
-                        cloneImage.Dispose();
+                        if (cloneImage2 != cloneImage) cloneImage.Dispose();
                         cloneImage = null;
                     }
-                    catch { }
+                    catch { cloneImage.Dispose(); }
 
                     continue;
                 }
@@ -319,12 +332,13 @@ namespace PhotoResizerExpert
                             PhotoResizerExpert.Properties.Settings.Default.CanvasSizeFormat == 4,
                             PhotoResizerExpert.Properties.Settings.Default.CanvasSizeFormat == 5);
 
+                        img.Dispose();
                         img = cloneImage2;
 
                         cloneImage.Dispose();
                         cloneImage = null;
                     }
-                    catch { }
+                    catch { cloneImage.Dispose(); }
 
                     continue;
                 }
@@ -343,12 +357,13 @@ namespace PhotoResizerExpert
                             PhotoResizerExpert.Properties.Settings.Default.WatermarkOffsetY,
                             PhotoResizerExpert.Properties.Settings.Default.WatermarkImage);
 
+                        img.Dispose();
                         img = cloneImage2;
 
                         cloneImage.Dispose();
                         cloneImage = null;
                     }
-                    catch { }
+                    catch { cloneImage.Dispose(); }
 
                     continue;
                 }
@@ -367,9 +382,11 @@ namespace PhotoResizerExpert
                                                                             PhotoResizerExpert.Properties.Settings.Default.AddTextOffsetX,
                                                                             PhotoResizerExpert.Properties.Settings.Default.AddTextOffsetY);
 
+                        img.Dispose();
                         img = cloneImage2;
 
-                        cloneImage.Dispose();
+                        // AddText hands back its input when drawing fails; that is img now.
+                        if (cloneImage2 != cloneImage) cloneImage.Dispose();
                         cloneImage = null;
                     }
                     catch { }
@@ -401,12 +418,13 @@ namespace PhotoResizerExpert
                                                                PhotoResizerExpert.Properties.Settings.Default.BorderEllipse
                                                               );
 
+                        img.Dispose();
                         img = cloneImage2;
 
                         cloneImage.Dispose();
                         cloneImage = null;
                     }
-                    catch { }
+                    catch { cloneImage.Dispose(); }
 
                     continue;
                 }
@@ -449,6 +467,8 @@ namespace PhotoResizerExpert
                     System.Drawing.Bitmap cloneImage = (System.Drawing.Bitmap)img.Clone();
                     // The returned bitmap becomes img.
                     System.Drawing.Bitmap newImage = ColorManager.SwapColors(cloneImage, ml);
+                    img.Dispose();
+                    cloneImage.Dispose();
                     img = newImage;
 
                     continue;
@@ -459,6 +479,8 @@ namespace PhotoResizerExpert
 
                     System.Drawing.Bitmap cloneImage = (System.Drawing.Bitmap)img.Clone();
                     System.Drawing.Bitmap newImage = ColorManager.ColorGrayscale(cloneImage, ml);
+                    img.Dispose();
+                    cloneImage.Dispose();
                     img = newImage;
 
                     continue;
@@ -878,7 +900,8 @@ namespace PhotoResizerExpert
 
                     #endregion
 
-                    // Set image editing
+                    // Set image editing; a filter that returned a new bitmap leaves the clone behind.
+                    if (_bmp != img) img.Dispose();
                     img = null;
                     img = _bmp;
                 }

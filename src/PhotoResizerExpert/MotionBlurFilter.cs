@@ -8,12 +8,12 @@ namespace PhotoResizerExpert
     /// </summary> 
     public class MotionBlurFilter : ConvolutionFilterBase
     {
-        private Double baseFactor = 1.0 / 18.0;
+        private Double baseFactor = 1.0 / 17.0;
         private Double baseBias = 0.0;
         /// <summary>
         /// Ones lie on both diagonals of the 9×9 grid, forming an X, so each output mixes samples
         /// up to four cells away along all four diagonal directions. FilterMatrix returns this
-        /// array without copying; keep Factor in step if cells change.
+        /// array without copying; Factor is one over its 17 ones, so keep it in step if cells change.
         /// </summary>
         private double[,] baseFilterMatrix =
         {

@@ -18,8 +18,7 @@ namespace PhotoResizerExpert
         /// </summary>
         public static StreamWriter sw = null;
         /// <summary>
-        /// Shared by ReadProfile and the Read helper. SaveProfile closes it if it is still set,
-        /// since a failed read can leave the file open.
+        /// Shared by ReadProfile and the Read helper. SaveProfile closes it if it is still set.
         /// </summary>
         public static StreamReader sr = null;
 
@@ -61,13 +60,13 @@ namespace PhotoResizerExpert
         /// <summary>
         /// Writes every setting to "&lt;name&gt;.profile" in the profiles folder, replacing any
         /// existing file. The profiles folder is not created here, so the StreamWriter constructor
-        /// throws if it is missing. If any Write throws, sw stays open and the file is left partly
-        /// written.
+        /// throws if it is missing. If any Write throws, sw is still closed, but the file is left
+        /// partly written.
         /// </summary>
         public static bool SaveProfile(string profileName)
         {
-            // A reader left open by an earlier ReadProfile that threw can still lock the same
-            // file, so it is released before the delete and the rewrite.
+            // A reader still set by an earlier ReadProfile is released before the delete and the
+            // rewrite.
             if (sr != null)
             {
                 sr.Close();
@@ -81,7 +80,8 @@ namespace PhotoResizerExpert
             {
                 File.Delete(file);
             }
-            sw = new StreamWriter(file);
+            // Closed however SaveProfile ends, so a Write that throws does not leave the file open.
+            using StreamWriter writer = sw = new StreamWriter(file);
 
             // Everything from here down is the file layout. Each Write emits one line, except
             // Font, which emits six. ReadProfile must read back the same types in the same order.
@@ -340,15 +340,15 @@ namespace PhotoResizerExpert
         /// <summary>
         /// Loads every setting from "&lt;name&gt;.profile" into Properties.Settings.Default in the
         /// fixed order written by SaveProfile. Settings are assigned one by one, so a parse failure
-        /// or a missing file throws midway. That leaves earlier settings already replaced and sr
-        /// open. The settings are not saved here.
+        /// or a missing file throws midway. That leaves earlier settings already replaced, though
+        /// sr is closed. The settings are not saved here.
         /// </summary>
         public static bool ReadProfile(string profileName)
         {
             string file = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), App.Helpers.ShellUtilities.NamePrefix + @"\profiles\" + profileName + ".profile");
             // Throws FileNotFoundException for an unknown profile name, before any setting is
             // touched.
-            sr = new StreamReader(file);
+            using StreamReader reader = sr = new StreamReader(file);
             
             Properties.Settings.Default.KeepBackup = (bool)Read(typeof(bool));
             Properties.Settings.Default.OutputFolder1 = (string)Read(typeof(string));

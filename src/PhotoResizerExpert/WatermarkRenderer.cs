@@ -12,8 +12,10 @@ namespace PhotoResizerExpert
         /// </summary>
         public static Bitmap WatermarkImage(Bitmap main_img, int position, int size, int opacity, int xoffset, int yoffset, string imageFile)
         {
+            // The mark is read first, so a missing file throws before the copy is made.
+            Image mark = Image.FromFile(imageFile);
             Bitmap bitmap = new Bitmap(main_img.Width, main_img.Height);
-            using (Image mark = Image.FromFile(imageFile))
+            using (mark)
             using (Graphics graphic = Graphics.FromImage(bitmap))
             using (ImageAttributes attributes = new ImageAttributes())
             {

@@ -47,6 +47,24 @@ namespace PhotoResizerExpert.Tests
             Bitmap result = ExtBitmap5.ConvolutionFilter(Image(2, 1, Color.FromArgb(20, 40, 60), Color.FromArgb(100, 0, 250)), new TestFilter());
             // (left + 2 * self) * 0.5 + 10; blue gives 290 and is clamped.
             Assert.Equal(Color.FromArgb(120, 30, 255), result.GetPixel(1, 0));
+            // Motion blur's factor is one over its weights, so a plain image keeps its colour.
+            Assert.Equal(Color.FromArgb(180, 90, 30), ExtBitmap5.ConvolutionFilter(Image(9, 9, Color.FromArgb(180, 90, 30)), new MotionBlurFilter()).GetPixel(4, 4));
+        }
+
+        [Fact]
+        public void CropInPercentKeepsAFixedRatioAndAnUncroppedStepStaysUsable()
+        {
+            Properties.Settings s = Properties.Settings.Default;
+            string selected = s.SelectedImageEditing;
+            s.SelectedImageEditing = ";5"; // Crop
+            s.CropSizeFormat = 1; s.CropAspectRatio = true; s.CropAspectRatioValue = 1.5f;
+            s.CropOffsetX = s.CropOffsetY = 0; s.CropPosition = 4;
+            s.CropCWidth = false; s.CropCHeight = true; s.CropHeight = 50;
+            Assert.Equal(new Size(150, 100), ImageEditingHelper.ApplyImageEditing(new Bitmap(300, 200)).Size);
+            // Both sides under a ratio leave the image uncropped.
+            s.CropCWidth = true; s.CropWidth = 50;
+            Assert.Equal(new Size(300, 200), ImageEditingHelper.ApplyImageEditing(new Bitmap(300, 200)).Size);
+            s.SelectedImageEditing = selected;
         }
 
         [Fact]

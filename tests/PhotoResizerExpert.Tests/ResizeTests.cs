@@ -203,6 +203,7 @@ namespace PhotoResizerExpert.Tests
             Func<float, float, int, float, Size> resize = (w, h, unit, ratio) => ImageResizer.ResizeImage(image, w, h, w == 0 || h == 0,
                 unit == 0, unit == 1, unit == 2, unit == 3, unit == 4, unit == 5, ratio > 0, ratio).Size;
             Assert.Equal(new Size(300, 400), resize(0, 400, 0, 0.75f));
+            Assert.Equal(new Size(600, 400), resize(0, 50, 1, 1.5f));
             Assert.Equal(new Size(96, 64), resize(1, 0, 2, 0));
             Assert.Equal(new Size(377, 251), resize(10, 0, 3, 0));
             Assert.Equal(new Size(377, 251), resize(100, 0, 4, 0));

@@ -96,18 +96,17 @@ namespace App.Helpers
 							bool widthZero = targetWidth == 0f;
 							if (widthZero)
 							{
-								// Here the ratio multiplies a percent, not a pixel count. With
-								// height 50% and ratio 2, the width is 100% of the original width,
-								// so the result's real proportions also depend on the source's
-								// shape.
-								return ImageResizer.ScaleByPercent(image, (float)targetHeight * customRatio, (float)targetHeight);
+								// The missing side follows the ratio in pixels and is passed on as a
+								// percent of its own axis: with height 50% and ratio 1.5, a 1200x800
+								// image gives 600x400.
+								return ImageResizer.ScaleByPercent(image, (float)targetHeight * customRatio * image.Height / image.Width, (float)targetHeight);
 							}
 							// If neither side is exactly zero, nothing is returned here and the
 							// original image comes back at the end.
 							bool heightZero = targetHeight == 0f;
 							if (heightZero)
 							{
-								return ImageResizer.ScaleByPercent(image, (float)targetWidth, targetWidth / customRatio);
+								return ImageResizer.ScaleByPercent(image, (float)targetWidth, targetWidth * image.Width / (customRatio * image.Height));
 							}
 						}
 						else
