@@ -193,6 +193,13 @@ namespace PhotoResizerExpert.Tests
         }
 
         [Fact]
+        public void FuzzyMatchTakesEqualStringsWithinTheBounds()
+        {
+            Assert.True(FuzzyMatchHelper.IsFuzzyMatch("IMG_1.JPG", "IMG_1.JPG", 80, 100));
+            Assert.False(FuzzyMatchHelper.IsFuzzyMatch("IMG_1.JPG", "IMG_1.JPG", 80, 90));
+        }
+
+        [Fact]
         public void FilterDialogSavesItsControls()
         {
             using (frmInputFilesFilter dialog = new frmInputFilesFilter())

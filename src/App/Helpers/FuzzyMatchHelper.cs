@@ -82,11 +82,13 @@ namespace App.Helpers {
     /// Checks if the 2 input strings match
     /// </summary>
     public static bool IsFuzzyMatch(string first, string second, int minSimilarity, int maxSimilarity) {
-      // Equal strings count as a match only when the lower bound is exactly 100; otherwise they
-      // fall through to false even though their similarity is 100.
+      // Equal strings have a similarity of 100: they match when 100 lies within the bounds, and
+      // also when the lower bound is exactly 100.
       try {
         if ((first == second)) {
-          if ((minSimilarity == 100)) {
+          if (((minSimilarity == 100) 
+                    || ((100 > minSimilarity) 
+                    && (100 <= maxSimilarity)))) {
             return true;
           }
           return false;

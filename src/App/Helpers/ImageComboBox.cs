@@ -47,8 +47,9 @@ namespace App.Helpers {
       // paint the background
       ea.DrawBackground();
       ea.DrawFocusRectangle();
-      // get the size of the images we are using
-      System.Drawing.Size imageSize = imageList.ImageSize;
+      // get the size of the images we are using; with no image list the text is drawn alone
+      System.Drawing.Size imageSize = ((imageList == null) ? System.Drawing.Size.Empty : imageList.ImageSize);
+      System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(ea.ForeColor);
       // get the drawing area
       System.Drawing.Rectangle bounds = ea.Bounds;
       try {
@@ -58,22 +59,23 @@ namespace App.Helpers {
         if ((item.ImageIndex != -1)) {
           this.imageList.Draw(ea.Graphics, bounds.Left, bounds.Top, item.ImageIndex);
           // draw the text
-          ea.Graphics.DrawString(item.Text, ea.Font, new System.Drawing.SolidBrush(ea.ForeColor), (bounds.Left + imageSize.Width), bounds.Top);
+          ea.Graphics.DrawString(item.Text, ea.Font, brush, (bounds.Left + imageSize.Width), bounds.Top);
         }
         else {
-          ea.Graphics.DrawString(item.Text, ea.Font, new System.Drawing.SolidBrush(ea.ForeColor), bounds.Left, bounds.Top);
+          ea.Graphics.DrawString(item.Text, ea.Font, brush, bounds.Left, bounds.Top);
         }
       }
       catch (System.Exception) {
         // Index -1 means the edit area with no selected item, so the control's own Text is drawn
         // instead.
         if ((ea.Index != -1)) {
-          ea.Graphics.DrawString(Items[ea.Index].ToString(), ea.Font, new System.Drawing.SolidBrush(ea.ForeColor), bounds.Left, bounds.Top);
+          ea.Graphics.DrawString(Items[ea.Index].ToString(), ea.Font, brush, bounds.Left, bounds.Top);
         }
         else {
-          ea.Graphics.DrawString(this.Text, ea.Font, new System.Drawing.SolidBrush(ea.ForeColor), bounds.Left, bounds.Top);
+          ea.Graphics.DrawString(this.Text, ea.Font, brush, bounds.Left, bounds.Top);
         }
       }
+      brush.Dispose();
       base.OnDrawItem(ea);
     }
   }
