@@ -95,7 +95,7 @@ namespace PhotoResizerExpert {
             try {
                 rk = rk.OpenSubKey(StringsExpert.KeyRegistry, true);
                 if (rk == null) ShellUtilities.ShowMessage(StringsExpert.CouldNotOpenKey);
-                if (rk.GetValue(StringsExpert.KeyStart) != null)
+                else if (rk.GetValue(StringsExpert.KeyStart) != null)
                     chkWatchersStart.Checked = true;
             }
             catch {

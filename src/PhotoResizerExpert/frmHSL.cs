@@ -117,8 +117,9 @@ namespace PhotoResizerExpert
             for (int i = 0; i < 360; i++)
             {
                 HSL hsl = new HSL(value, i / 360f, 0.5f);
-                g.DrawLine(new Pen(hsl.RGB), i, 0, i, ImageSize.Height);
+                using (Pen pen = new Pen(hsl.RGB)) g.DrawLine(pen, i, 0, i, ImageSize.Height);
             }
+            g.Dispose();
             // Disposes the old strip before it is replaced, so repeated redraws do not pile up
             // bitmaps.
             if (SatArw.img != null)
@@ -135,8 +136,9 @@ namespace PhotoResizerExpert
             for (int i = 0; i < 360; i++)
             {
                 HSL hsl = new HSL(value, i2, i / 360f);
-                g.DrawLine(new Pen(hsl.RGB), i, 0, i, ImageSize.Height);
+                using (Pen pen = new Pen(hsl.RGB)) g.DrawLine(pen, i, 0, i, ImageSize.Height);
             }
+            g.Dispose();
 
             if (LumArw.img != null)
             {
@@ -157,8 +159,9 @@ namespace PhotoResizerExpert
             for (int i = 0; i < 360; i++)
             {
                 HSL hsl = new HSL(i, 0.5f, 0.5f);
-                g.DrawLine(new Pen(hsl.RGB), i, 0, i, HueBox.Height);
+                using (Pen pen = new Pen(hsl.RGB)) g.DrawLine(pen, i, 0, i, HueBox.Height);
             }
+            g.Dispose();
             HueBox.Image = HueImage;
             HueArw = new GradientSlider(360, HueBox.Size, HueImage);
             HueArw.Left = HueBox.Left;

@@ -13,12 +13,14 @@ namespace PhotoResizerExpert {
 
 		/// <summary>
 		/// Copying and clearing EXIF are mutually exclusive: turning one on unchecks the other box
-		/// and clears the other setting.
+		/// and clears the other setting; turning one off leaves the other as it is.
 		/// </summary>
 		private void CopyExifCheckedChanged( object sender, EventArgs e ) {
 			Properties.Settings.Default.CopyEXIFInformation = chkProfileAuto.Checked;
-			chkProfileSave.Checked = false;
-			Properties.Settings.Default.ClearEXIFInformation = false;
+			if( chkProfileAuto.Checked ) {
+				chkProfileSave.Checked = false;
+				Properties.Settings.Default.ClearEXIFInformation = false;
+			}
 		}
 
 		/// <summary>
@@ -26,8 +28,10 @@ namespace PhotoResizerExpert {
 		/// </summary>
 		private void ClearExifCheckedChanged( object sender, EventArgs e ) {
 			Properties.Settings.Default.ClearEXIFInformation = chkProfileSave.Checked;
-			Properties.Settings.Default.CopyEXIFInformation = false;
-			chkProfileAuto.Checked = false;
+			if( chkProfileSave.Checked ) {
+				Properties.Settings.Default.CopyEXIFInformation = false;
+				chkProfileAuto.Checked = false;
+			}
 		}
 
 		private void SizeFormatChanged( object sender, EventArgs e ) {
@@ -157,7 +161,8 @@ namespace PhotoResizerExpert {
 				// different path from the reserved temp file.
 				string f = fileGrid.CurrentRow.Cells[ StringTable.Get( 37766 ) ].Value.ToString();
 
-				string newFile = Path.GetTempFileName();
+				string tempFile = Path.GetTempFileName();
+				string newFile = tempFile;
 				// Substring(1) drops the leading dot; a file with no extension makes GetExtension
 				// return an empty string and Substring throws, which the outer catch reports as a
 				// message.
@@ -304,6 +309,10 @@ namespace PhotoResizerExpert {
 				this.Cursor = null;
 				frmPreviewImage frmPreview = new frmPreviewImage(outputFile);
 				DialogResult Result2 = frmPreview.ShowDialog( this );
+				frmPreview.Dispose();
+				// The preview shows a copy, so both temp files can go once it is closed.
+				File.Delete( outputFile );
+				File.Delete( tempFile );
 			}
 			catch( Exception ex ) {
 				this.Cursor = null;
@@ -322,18 +331,22 @@ namespace PhotoResizerExpert {
 			if( e.Index == 0 && e.NewValue == CheckState.Checked ) {
 				frmRedGreenBlue frmRGB = new frmRedGreenBlue();
 				frmRGB.ShowDialog( this );
+				frmRGB.Dispose();
 			}
 			else if( e.Index == 1 && e.NewValue == CheckState.Checked ) {
 				frmBrightnessContrast frmBC = new frmBrightnessContrast();
 				frmBC.ShowDialog( this );
+				frmBC.Dispose();
 			}
 			else if( e.Index == 2 && e.NewValue == CheckState.Checked ) {
 				frmHSL frmHSL = new frmHSL();
 				DialogResult r = frmHSL.ShowDialog( this );
+				frmHSL.Dispose();
 			}
 			else if( e.Index == 3 && e.NewValue == CheckState.Checked ) {
 				frmReplaceColor frmRC = new frmReplaceColor();
 				DialogResult r = frmRC.ShowDialog( this );
+				frmRC.Dispose();
 			}
 			else if( e.Index == 4 && e.NewValue == CheckState.Checked ) {
 				// Effects from index 4 onward need a selected file and do nothing without one.
@@ -343,6 +356,7 @@ namespace PhotoResizerExpert {
 
 				frmCrop frmCrop = new frmCrop();
 				DialogResult r = frmCrop.ShowDialog( this );
+				frmCrop.Dispose();
 			}
 			else if( e.Index == 5 && e.NewValue == CheckState.Checked ) {
 				if( fileGrid.CurrentRow == null ) {
@@ -357,12 +371,14 @@ namespace PhotoResizerExpert {
 					Image i = ImageHelper.LoadImage( fileGrid.CurrentRow.Cells[ StringTable.Get( 37766 ) ].Value.ToString() );
 					w = i.Width;
 					h = i.Height;
+					i.Dispose();
 				}
 				catch {
 				}
 
 				frmCanvas frm = new frmCanvas();
 				frm.ShowDialog( this );
+				frm.Dispose();
 
 			}
 			else if( e.Index == 6 && e.NewValue == CheckState.Checked ) {
@@ -374,8 +390,13 @@ namespace PhotoResizerExpert {
 					Image i = ImageHelper.LoadImage( fileGrid.CurrentRow.Cells[ StringTable.Get( 37766 ) ].Value.ToString() );
 					frmWatermark frm = new frmWatermark( (Bitmap)i );
 					frm.ShowDialog( this );
+					frm.Dispose();
+					i.Dispose();
 				}
-				catch {
+				catch( Exception ex ) {
+					// A file that cannot be loaded is reported, and the effect is left unchecked.
+					ShellUtilities.ShowMessage( ex.Message );
+					e.NewValue = CheckState.Unchecked;
 				}
 			}
 			else if( e.Index == 7 && e.NewValue == CheckState.Checked ) {
@@ -387,8 +408,13 @@ namespace PhotoResizerExpert {
 					Image i = ImageHelper.LoadImage( fileGrid.CurrentRow.Cells[ StringTable.Get( 37766 ) ].Value.ToString() );
 					frmAddText frm = new frmAddText( (Bitmap)i );
 					frm.ShowDialog( this );
+					frm.Dispose();
+					i.Dispose();
 				}
-				catch {
+				catch( Exception ex ) {
+					// A file that cannot be loaded is reported, and the effect is left unchecked.
+					ShellUtilities.ShowMessage( ex.Message );
+					e.NewValue = CheckState.Unchecked;
 				}
 			}
 			else if( e.Index == 8 && e.NewValue == CheckState.Checked ) {
@@ -400,8 +426,13 @@ namespace PhotoResizerExpert {
 					Image i = ImageHelper.LoadImage( fileGrid.CurrentRow.Cells[ StringTable.Get( 37766 ) ].Value.ToString() );
 					frmBorder frm = new frmBorder( (Bitmap)i );
 					DialogResult r = frm.ShowDialog( this );
+					frm.Dispose();
+					i.Dispose();
 				}
-				catch {
+				catch( Exception ex ) {
+					// A file that cannot be loaded is reported, and the effect is left unchecked.
+					ShellUtilities.ShowMessage( ex.Message );
+					e.NewValue = CheckState.Unchecked;
 				}
 			}
 		}
@@ -433,6 +464,7 @@ namespace PhotoResizerExpert {
 					}
 				}
 			}
+			frm.Dispose();
 		}
 		
 		private void RemoveProfile( object sender, EventArgs e ) {

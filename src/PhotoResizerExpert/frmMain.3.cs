@@ -168,12 +168,14 @@ namespace PhotoResizerExpert
         {
             frmRightClickMenuExtensions frmRightClickMenuExtensions = new frmRightClickMenuExtensions();
             DialogResult dialogResult = frmRightClickMenuExtensions.ShowDialog(this);
+            frmRightClickMenuExtensions.Dispose();
         }
 
         private void OpenFolderWatchers(object sender, EventArgs e)
         {
             frmFolderWatchers frmFolderWatchers = new frmFolderWatchers();
             frmFolderWatchers.ShowDialog(this);
+            frmFolderWatchers.Dispose();
         }
 
         private void OpenSupportLink(object sender, EventArgs e)
@@ -188,8 +190,9 @@ namespace PhotoResizerExpert
 
         private void ShareViaLink(object sender, EventArgs e)
         {
-            // The full name is URL-encoded so spaces and symbols survive inside the mailto string.
-            Process.Start("mailto:feedback@vendor.example" + HttpUtility.UrlEncode(ShellUtilities.FullName));
+            // The full name is the subject, URL-encoded so spaces and symbols survive inside the
+            // mailto string.
+            Process.Start("mailto:feedback@vendor.example?subject=" + HttpUtility.UrlEncode(ShellUtilities.FullName));
         }
 
         private void CheckForUpdates(object sender, EventArgs e)
@@ -213,6 +216,7 @@ namespace PhotoResizerExpert
             ShellUtilities.ShowMessage(AboutText.GetText());
             frmAbout frmAbout = new frmAbout();
             DialogResult dialogResult = frmAbout.ShowDialog(this);
+            frmAbout.Dispose();
         }
 
         private void OpenProjectPage(object sender, EventArgs e)
@@ -226,6 +230,7 @@ namespace PhotoResizerExpert
         {
             frmWellaro frmWellaro = new frmWellaro();
             DialogResult dialogResult = frmWellaro.ShowDialog();
+            frmWellaro.Dispose();
         }
 
         private void OpenDonationPage(object sender, EventArgs e)

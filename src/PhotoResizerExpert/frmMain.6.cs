@@ -356,6 +356,7 @@ namespace PhotoResizerExpert
         {
             frmInputFilesFilter frm = new frmInputFilesFilter();
             frm.ShowDialog(this);
+            frm.Dispose();
         }
     }
 }

@@ -109,8 +109,8 @@ namespace PhotoResizerExpert
             ColorToHSV(c, out hue, out saturation, out value);
             // The hex part holds RGB only, with each channel written as two upper-case digits, so
             // RGB(255,8,0) gives "FF0800". Alpha shows up only in the ARGB group, where it comes
-            // last.
-            return "ARGB(" + c.R + "," + c.G + "," + c.B + "," + c.A + ") HSV(" + hue.ToString("0.00") + ", " + saturation.ToString("0.00") + "," + value.ToString("0.00") + ") (" + c.R.ToString("X2") + c.G.ToString("X2") + c.B.ToString("X2") + ")";
+            // first.
+            return "ARGB(" + c.A + "," + c.R + "," + c.G + "," + c.B + ") HSV(" + hue.ToString("0.00") + ", " + saturation.ToString("0.00") + "," + value.ToString("0.00") + ") (" + c.R.ToString("X2") + c.G.ToString("X2") + c.B.ToString("X2") + ")";
 
         }
 
