@@ -412,7 +412,6 @@ namespace PhotoResizerExpert {
 					i.Dispose();
 				}
 				catch( Exception ex ) {
-					// A file that cannot be loaded is reported, and the effect is left unchecked.
 					ShellUtilities.ShowMessage( ex.Message );
 					e.NewValue = CheckState.Unchecked;
 				}
@@ -430,7 +429,6 @@ namespace PhotoResizerExpert {
 					i.Dispose();
 				}
 				catch( Exception ex ) {
-					// A file that cannot be loaded is reported, and the effect is left unchecked.
 					ShellUtilities.ShowMessage( ex.Message );
 					e.NewValue = CheckState.Unchecked;
 				}
