@@ -36,7 +36,7 @@ namespace PhotoResizerExpert.Tests
         static frmMain Main()
         {
             frmMain main = TestUtil.MainWindow();
-            TestUtil.Call(main, "ResetPreview", null, EventArgs.Empty);
+            TestUtil.Call(main, "ClearList", null, EventArgs.Empty);
             Settings.Default.ImageFilterImages = Settings.Default.ImageFilterFolder = Settings.Default.SubfolderDepth = false;
             Settings.Default.InputFilesFilter = Settings.Default.InputFilesImageSizeFilter = "";
             return main;
@@ -49,7 +49,7 @@ namespace PhotoResizerExpert.Tests
         static bool MenuEnabled(frmMain main)
         {
             TestUtil.Call(main, "OnListContextMenuOpening", null, new System.ComponentModel.CancelEventArgs());
-            return TestUtil.Field<ToolStripMenuItem>(main, "trayExitItem").Enabled;
+            return TestUtil.Field<ToolStripMenuItem>(main, "menuListCopyNames").Enabled;
         }
 
         [Fact]
@@ -69,7 +69,7 @@ namespace PhotoResizerExpert.Tests
             frmMain main = Main();
             main.AddFolder(Set);
             Assert.Equal(3, main.dataTable.Rows.Count);
-            Click(main, "ResetPreview");
+            Click(main, "ClearList");
             Settings.Default.ImageFilterFolder = Settings.Default.SubfolderDepth = true;
             Settings.Default.SubfolderDepthValue = 0;
             main.AddFolder(Set);
@@ -87,11 +87,11 @@ namespace PhotoResizerExpert.Tests
             Assert.DoesNotContain(Text, RecentPaths.Files);
             string list = Path.Combine(Dir, "list.txt");
             main.ExportList(list);
-            Click(main, "ResetPreview");
+            Click(main, "ClearList");
             main.ImportList(list);
             Assert.Equal(dropped, Paths(main));
             Assert.Equal(list, RecentPaths.Lists[0]);
-            Click(main, "ResetPreview");
+            Click(main, "ClearList");
             TestUtil.Call(main, "ShowRecentPaths", main.tsdbAddFolder, EventArgs.Empty);
             ToolStripItem recent = main.tsdbAddFolder.DropDownItems[0];
             Assert.Equal(Set, recent.Text);
@@ -105,20 +105,20 @@ namespace PhotoResizerExpert.Tests
             frmMain main = Main();
             main.AddFile(Jpg); main.AddFile(Png); main.AddFile(Bmp);
             DataGridView grid = Grid(main);
-            Click(main, "OnMenuPresetsClick");
+            Click(main, "OnMenuSelectAllClick");
             Assert.Equal(3, grid.SelectedRows.Count);
-            Click(main, "OnMenuHistoryClick");
+            Click(main, "OnMenuSelectNoneClick");
             Assert.Empty(grid.SelectedRows);
             grid.Rows[1].Selected = true;
-            Click(main, "OnMenuSettingsItemClick");
+            Click(main, "OnMenuInvertSelectionClick");
             Assert.True(MenuEnabled(main));
             Click(main, "CopySelectedFilenames");
             Assert.Equal(Jpg + Environment.NewLine + Bmp, Clipboard.GetText());
             Click(main, "RemoveSelectedFiles");
             Assert.Equal(new[] { Png }, Paths(main));
-            Click(main, "OnMenuHistoryClick");
+            Click(main, "OnMenuSelectNoneClick");
             Assert.False(MenuEnabled(main));
-            Click(main, "ResetPreview");
+            Click(main, "ClearList");
             Assert.Empty(grid.Rows);
             Assert.Null(TestUtil.Field<PictureBox>(main, "previewPicture").Image);
         }
@@ -132,13 +132,13 @@ namespace PhotoResizerExpert.Tests
             grid.CurrentCell = grid.Rows[1].Cells[0];
             Assert.Equal("800 x 600", Dimensions(main));
             // Unticking "Show preview" blanks the box; ticking shows the row again.
-            CheckBox showPreview = TestUtil.Field<CheckBox>(main, "keepOriginalCheck");
+            CheckBox showPreview = TestUtil.Field<CheckBox>(main, "chkShowPreview");
             PictureBox box = TestUtil.Field<PictureBox>(main, "previewPicture");
             showPreview.Checked = false;
             Assert.Null(box.Image);
             showPreview.Checked = true;
             Assert.NotNull(box.Image);
-            Click(main, "OnMenuOptionsClick");
+            Click(main, "OnListPreviewClick");
             frmPreviewImage preview = Application.OpenForms.OfType<frmPreviewImage>().Last();
             Assert.Equal(new Size(800, 600), preview.picImage.Image.Size);
             preview.Close();

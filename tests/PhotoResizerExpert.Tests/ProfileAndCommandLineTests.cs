@@ -17,7 +17,7 @@ namespace PhotoResizerExpert.Tests
         {
             frmMain main = TestUtil.MainWindow();
             CheckedListBox effects = TestUtil.Field<CheckedListBox>(main, "editingList");
-            TextBox zipName = TestUtil.Field<TextBox>(main, "profileTagBox"), otherArguments = TestUtil.Field<TextBox>(main, "archiveOtherArgumentsBox");
+            TextBox zipName = TestUtil.Field<TextBox>(main, "zipNameBox"), otherArguments = TestUtil.Field<TextBox>(main, "archiveOtherArgumentsBox");
             main.nudWidth.Value = 640;
             zipName.Text = "a.zip";
             otherArguments.Text = "-a";

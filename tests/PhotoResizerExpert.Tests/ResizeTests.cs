@@ -72,8 +72,8 @@ namespace PhotoResizerExpert.Tests
             main.cmbOutputDir.Text = output;
             main.txtFilenamePattern.Text = "%filename%_small";
             // Copy EXIF, keep the folder structure, zip as all.zip, overwrite.
-            foreach (string box in new[] { "chkProfileAuto", "chkPreserveMetadata", "chkProfileLock", "overwriteRadio" }) Set(main, box, true);
-            Set(main, "profileTagBox", "all.zip");
+            foreach (string box in new[] { "chkCopyExif", "chkKeepFolderStructure", "zipCheck", "overwriteRadio" }) Set(main, box, true);
+            Set(main, "zipNameBox", "all.zip");
             try
             {
                 Run(main, jpg, png, bmp);
@@ -87,8 +87,8 @@ namespace PhotoResizerExpert.Tests
                     Assert.Equal(new[] { "a_small.jpg", "b_small.png", "sub/c_small.bmp" }, zip.Entries.Select(x => x.FullName).OrderBy(x => x));
 
                 // Percent halves each side, the PNG format gives .png, the EXIF orientation turns the JPEG.
-                Set(main, "chkProfileLock", false);
-                Set(main, "chkSharpen", true);
+                Set(main, "zipCheck", false);
+                Set(main, "chkRotateExif", true);
                 main.cmbSizeFormat.SelectedIndex = 1;
                 main.nudWidth.Value = 50;
                 main.cmbImageFormat.SelectedIndex = 2;
@@ -96,7 +96,7 @@ namespace PhotoResizerExpert.Tests
             }
             finally
             {
-                foreach (string box in new[] { "chkProfileLock", "chkPreserveMetadata", "chkSharpen" }) Set(main, box, false);
+                foreach (string box in new[] { "zipCheck", "chkKeepFolderStructure", "chkRotateExif" }) Set(main, box, false);
             }
             Assert.Equal(new Size(400, 600), SizeOf(Path.Combine(output, "a_small.png")));
             Assert.Equal(new Size(320, 240), SizeOf(Path.Combine(output, "sub", "c_small.png")));

@@ -122,7 +122,7 @@ namespace PhotoResizerExpert.Tests
             string entries = string.Join("\\", StringTable.Get(23127), StringTable.Get(23144), StringTable.Get(16432), StringTable.Get(38521));
             foreach (bool show in new[] { true, false })
             {
-                TestUtil.Field<CheckBox>(main, "allUsersCheckBox").Checked = show;
+                TestUtil.Field<CheckBox>(main, "chkShowRightClick").Checked = show;
                 TestUtil.Call(main, "SaveSettings", null, EventArgs.Empty);
                 Assert.Equal(show, Registry.CurrentUser.OpenSubKey(entries).GetValue(main.cmbProfile.Text) != null);
             }

@@ -7,7 +7,7 @@ namespace PhotoResizerExpert
         /// <summary>
         /// The help item opens the documentation.
         /// </summary>
-        private void OnMenuEditPasteClick(object sender, EventArgs e)
+        private void OnMenuHelpTopicsClick(object sender, EventArgs e)
         {
             OpenDocumentation(sender, e);
         }

@@ -24,15 +24,15 @@ namespace PhotoResizerExpert
             this.find2Box.Text = Settings.Default.OFind2;
             this.replace1Box.Text = Settings.Default.OReplace1;
             this.replace2Box.Text = Settings.Default.OReplace2;
-            this.chkWatchAutoStart.Checked = Settings.Default.ORegExp1;
-            this.chkWatchFiles.Checked = Settings.Default.ORegExp2;
-            this.chkWatchStart.Checked = Settings.Default.OWildcards1;
-            this.chkWatchSubfolders.Checked = Settings.Default.OWildcards2;
+            this.chkRegExp1.Checked = Settings.Default.ORegExp1;
+            this.chkRegExp2.Checked = Settings.Default.ORegExp2;
+            this.chkWildcards1.Checked = Settings.Default.OWildcards1;
+            this.chkWildcards2.Checked = Settings.Default.OWildcards2;
             this.overwriteRadio.Checked = Settings.Default.OOverwrite;
             this.askRadio.Checked = Settings.Default.OAsk;
-            this.radioCropFit.Checked = Settings.Default.OSkip;
-            this.radioProfileNew.Checked = Settings.Default.ORename;
-            this.chkSharpen.Checked = Settings.Default.ORotateEXIF;
+            this.skipRadio.Checked = Settings.Default.OSkip;
+            this.renameRadio.Checked = Settings.Default.ORename;
+            this.chkRotateExif.Checked = Settings.Default.ORotateEXIF;
             // The track bar and the numeric box show the same quality and both get the stored
             // value; either throws if it is outside that control's range.
             this.qualityTrackBar.Value = Settings.Default.OJPGQuality;
@@ -43,7 +43,7 @@ namespace PhotoResizerExpert
             this.cmbSizeFormat.SelectedIndex = Settings.Default.OSizeFormat;
             this.chkWidth.Checked = Settings.Default.OCWidth;
             this.chkHeight.Checked = Settings.Default.OCHeight;
-            this.chkPreserveMetadata.Checked = Settings.Default.OKeepFolderStrcture;
+            this.chkKeepFolderStructure.Checked = Settings.Default.OKeepFolderStrcture;
             // -1 stands for "use every core": it is replaced by the processor count and written
             // back to the setting before the control shows it.
             if (Settings.Default.OThreads == -1)
@@ -52,29 +52,29 @@ namespace PhotoResizerExpert
             }
             // Assigning a NumericUpDown value outside its Minimum..Maximum throws, so the stored
             // count has to fit the control's range.
-            this.dpiUpDown.Value = Settings.Default.OThreads;
-            this.chkProfileLock.Checked = Settings.Default.OZip;
-            this.chkCloseToTray.Checked = Settings.Default.OKeepCreationDate;
-            this.chkStartMinimized.Checked = Settings.Default.OKeepLastModDate;
-            this.chkCheckUpdates.Checked = Settings.Default.OOnlyCopy;
-            this.chkProfileDefault.Checked = Settings.Default.ORAR;
+            this.nudThreads.Value = Settings.Default.OThreads;
+            this.zipCheck.Checked = Settings.Default.OZip;
+            this.chkKeepCreationDate.Checked = Settings.Default.OKeepCreationDate;
+            this.chkKeepLastModDate.Checked = Settings.Default.OKeepLastModDate;
+            this.chkOnlyCopy.Checked = Settings.Default.OOnlyCopy;
+            this.rarCheck.Checked = Settings.Default.ORAR;
             this.archiveOtherCheck.Checked = Settings.Default.OArchiveOther;
-            this.profileTagBox.Text = Settings.Default.OZipName;
-            this.profilePathBox.Text = Settings.Default.ORARName;
-            this.profileNameBox.Text = Settings.Default.ORARExeFilepath;
+            this.zipNameBox.Text = Settings.Default.OZipName;
+            this.rarNameBox.Text = Settings.Default.ORARName;
+            this.rarExePathBox.Text = Settings.Default.ORARExeFilepath;
             this.archiveOtherNameBox.Text = Settings.Default.OArchiveOtherName;
             this.archiveOtherExePathBox.Text = Settings.Default.OArchiveOtherExeFilepath;
             this.archiveOtherArgumentsBox.Text = Settings.Default.OArchiveOtherArguments;
-            this.chkProfileAuto.Checked = Settings.Default.CopyEXIFInformation;
-            this.chkProfileSave.Checked = Settings.Default.ClearEXIFInformation;
+            this.chkCopyExif.Checked = Settings.Default.CopyEXIFInformation;
+            this.chkClearExif.Checked = Settings.Default.ClearEXIFInformation;
             // Runs the size-format handler once by hand so the controls that depend on the size
             // format match the loaded index.
             this.SizeFormatChanged(null, null);
             this.chkAspectRatio.Checked = Settings.Default.AspectRatio;
             this.nudAspectRatio.Value = Settings.Default.AspectRatioValue;
-            this.chkProfileShare.Checked = Settings.Default.ImageFilterFolder;
-            this.chkProfileVisible.Checked = Settings.Default.ImageFilterImages;
-            this.chkProfileHidden.Checked = Settings.Default.DeleteOriginalImages;
+            this.chkFilterFolders.Checked = Settings.Default.ImageFilterFolder;
+            this.chkFilterImages.Checked = Settings.Default.ImageFilterImages;
+            this.chkDeleteOriginals.Checked = Settings.Default.DeleteOriginalImages;
             // LoadComplete stays false while the effect list is cleared and re-checked, so
             // handlers that test it skip their work during the load.
             LoadComplete = false;
@@ -85,10 +85,9 @@ namespace PhotoResizerExpert
             {
                 ";"
             }, StringSplitOptions.RemoveEmptyEntries);
-            string[] array2 = array;
-            for (int i = 0; i < array2.Length; i++)
+            for (int i = 0; i < array.Length; i++)
             {
-                string value = array2[i];
+                string value = array[i];
                 // Saved entries are 1-based list positions, so "2" checks item 1. A non-numeric
                 // entry makes int.Parse throw, and a number larger than the list makes
                 // SetItemChecked throw, leaving LoadComplete false.
@@ -97,7 +96,7 @@ namespace PhotoResizerExpert
             }
             LoadComplete = true;
             ProfileDefaults.CreateRestartWatchersFile();
-            this.allUsersCheckBox.Checked = Settings.Default.ShowRightClick;
+            this.chkShowRightClick.Checked = Settings.Default.ShowRightClick;
             this.cmbOutputDir.Text = Settings.Default.OutputFolderText;
         }
 
@@ -114,15 +113,15 @@ namespace PhotoResizerExpert
             Settings.Default.OFind2 = this.find2Box.Text;
             Settings.Default.OReplace1 = this.replace1Box.Text;
             Settings.Default.OReplace2 = this.replace2Box.Text;
-            Settings.Default.ORegExp1 = this.chkWatchAutoStart.Checked;
-            Settings.Default.ORegExp2 = this.chkWatchFiles.Checked;
-            Settings.Default.OWildcards1 = this.chkWatchStart.Checked;
-            Settings.Default.OWildcards2 = this.chkWatchSubfolders.Checked;
+            Settings.Default.ORegExp1 = this.chkRegExp1.Checked;
+            Settings.Default.ORegExp2 = this.chkRegExp2.Checked;
+            Settings.Default.OWildcards1 = this.chkWildcards1.Checked;
+            Settings.Default.OWildcards2 = this.chkWildcards2.Checked;
             Settings.Default.OOverwrite = this.overwriteRadio.Checked;
             Settings.Default.OAsk = this.askRadio.Checked;
-            Settings.Default.OSkip = this.radioCropFit.Checked;
-            Settings.Default.ORename = this.radioProfileNew.Checked;
-            Settings.Default.ORotateEXIF = this.chkSharpen.Checked;
+            Settings.Default.OSkip = this.skipRadio.Checked;
+            Settings.Default.ORename = this.renameRadio.Checked;
+            Settings.Default.ORotateEXIF = this.chkRotateExif.Checked;
             Settings.Default.OJPGQuality = this.qualityTrackBar.Value;
             // Overwrites the track-bar value just written, so the numeric box alone decides the
             // saved quality.
@@ -131,43 +130,42 @@ namespace PhotoResizerExpert
             Settings.Default.OSizeFormat = this.cmbSizeFormat.SelectedIndex;
             Settings.Default.OCWidth = this.chkWidth.Checked;
             Settings.Default.OCHeight = this.chkHeight.Checked;
-            Settings.Default.OKeepFolderStrcture = this.chkPreserveMetadata.Checked;
-            Settings.Default.OThreads = (int)this.dpiUpDown.Value;
-            Settings.Default.OZip = this.chkProfileLock.Checked;
-            Settings.Default.OZipName = this.profileTagBox.Text;
-            Settings.Default.OKeepCreationDate = this.chkCloseToTray.Checked;
-            Settings.Default.OKeepLastModDate = this.chkStartMinimized.Checked;
-            Settings.Default.OOnlyCopy = this.chkCheckUpdates.Checked;
-            Settings.Default.ORARName = this.profilePathBox.Text;
-            Settings.Default.ORARExeFilepath = this.profileNameBox.Text;
-            Settings.Default.ORAR = this.chkProfileDefault.Checked;
+            Settings.Default.OKeepFolderStrcture = this.chkKeepFolderStructure.Checked;
+            Settings.Default.OThreads = (int)this.nudThreads.Value;
+            Settings.Default.OZip = this.zipCheck.Checked;
+            Settings.Default.OZipName = this.zipNameBox.Text;
+            Settings.Default.OKeepCreationDate = this.chkKeepCreationDate.Checked;
+            Settings.Default.OKeepLastModDate = this.chkKeepLastModDate.Checked;
+            Settings.Default.OOnlyCopy = this.chkOnlyCopy.Checked;
+            Settings.Default.ORARName = this.rarNameBox.Text;
+            Settings.Default.ORARExeFilepath = this.rarExePathBox.Text;
+            Settings.Default.ORAR = this.rarCheck.Checked;
             Settings.Default.OArchiveOtherName = this.archiveOtherNameBox.Text;
             Settings.Default.OArchiveOtherExeFilepath = this.archiveOtherExePathBox.Text;
             Settings.Default.OArchiveOtherArguments = this.archiveOtherArgumentsBox.Text;
             Settings.Default.OArchiveOther = this.archiveOtherCheck.Checked;
             Settings.Default.AspectRatio = this.chkAspectRatio.Checked;
             Settings.Default.AspectRatioValue = this.nudAspectRatio.Value;
-            Settings.Default.ImageFilterFolder = this.chkProfileShare.Checked;
-            Settings.Default.ImageFilterImages = this.chkProfileVisible.Checked;
-            Settings.Default.DeleteOriginalImages = this.chkProfileHidden.Checked;
+            Settings.Default.ImageFilterFolder = this.chkFilterFolders.Checked;
+            Settings.Default.ImageFilterImages = this.chkFilterImages.Checked;
+            Settings.Default.DeleteOriginalImages = this.chkDeleteOriginals.Checked;
             // Rebuilt from scratch as ";" plus each checked item's 1-based position, e.g. items 0
             // and 2 checked give ";1;3", the format ShowProfile reads back.
             Settings.Default.SelectedImageEditing = "";
             for (int i = 0; i < this.editingList.Items.Count; i++)
             {
-                bool flag = this.editingList.GetItemChecked(i);
-                if (flag)
+                if (this.editingList.GetItemChecked(i))
                 {
                     Settings.Default.SelectedImageEditing = Settings.Default.SelectedImageEditing + ";" + (i + 1).ToString();
                 }
             }
-            Settings.Default.ShowRightClick = this.allUsersCheckBox.Checked;
+            Settings.Default.ShowRightClick = this.chkShowRightClick.Checked;
         }
 
         private void OpenRightClickMenuSettings(object sender, EventArgs e)
         {
             frmRightClickMenuExtensions frmRightClickMenuExtensions = new frmRightClickMenuExtensions();
-            DialogResult dialogResult = frmRightClickMenuExtensions.ShowDialog(this);
+            frmRightClickMenuExtensions.ShowDialog(this);
             frmRightClickMenuExtensions.Dispose();
         }
 
@@ -180,7 +178,7 @@ namespace PhotoResizerExpert
 
         private void OpenSupportLink(object sender, EventArgs e)
         {
-            Process process = Process.Start("http://www.vendor.example/products/photo-resizer-expert/support/");
+            Process.Start("http://www.vendor.example/products/photo-resizer-expert/support/");
         }
 
         private void OpenDocumentation(object sender, EventArgs e)
@@ -188,7 +186,7 @@ namespace PhotoResizerExpert
             Process.Start("https://raw.githubusercontent.com/example-user/Photo-Resizer-Expert/master/README.md");
         }
 
-        private void ShareViaLink(object sender, EventArgs e)
+        private void SendFeedback(object sender, EventArgs e)
         {
             // The full name is the subject, URL-encoded so spaces and symbols survive inside the
             // mailto string.
@@ -202,12 +200,12 @@ namespace PhotoResizerExpert
 
         private void OpenForum(object sender, EventArgs e)
         {
-            Process process = Process.Start("http://www.vendor.example/products/photo-resizer-expert/facebook/");
+            Process.Start("http://www.vendor.example/products/photo-resizer-expert/facebook/");
         }
 
         private void OpenWebsite(object sender, EventArgs e)
         {
-            Process process = Process.Start("http://www.vendor.example/products/photo-resizer-expert/twitter/");
+            Process.Start("http://www.vendor.example/products/photo-resizer-expert/twitter/");
         }
 
         private void ShowAboutDialog(object sender, EventArgs e)
@@ -215,7 +213,7 @@ namespace PhotoResizerExpert
             // A message box with the about text comes first, then the modal about form.
             ShellUtilities.ShowMessage(AboutText.GetText());
             frmAbout frmAbout = new frmAbout();
-            DialogResult dialogResult = frmAbout.ShowDialog(this);
+            frmAbout.ShowDialog(this);
             frmAbout.Dispose();
         }
 
@@ -229,13 +227,13 @@ namespace PhotoResizerExpert
         private void ShowWellaroForm(object sender, EventArgs e)
         {
             frmWellaro frmWellaro = new frmWellaro();
-            DialogResult dialogResult = frmWellaro.ShowDialog();
+            frmWellaro.ShowDialog();
             frmWellaro.Dispose();
         }
 
         private void OpenDonationPage(object sender, EventArgs e)
         {
-            Process process = Process.Start("http://www.vendor.example/products/photo-resizer-expert/files/photo-resizer-updater-pro/");
+            Process.Start("http://www.vendor.example/products/photo-resizer-expert/files/photo-resizer-updater-pro/");
         }
 
         private void StopTimers(object sender, EventArgs e)
@@ -267,7 +265,7 @@ namespace PhotoResizerExpert
             // the value straight back.
             if (LoadComplete)
             {
-                Settings.Default.ShowOperationCompletedMessage = menuHelpTopics.Checked;
+                Settings.Default.ShowOperationCompletedMessage = menuOptionsCompletedMessage.Checked;
             }
         }
 
@@ -283,12 +281,11 @@ namespace PhotoResizerExpert
         /// Rows are cleared before the grid images are refreshed; the preview image is disposed to
         /// release its bitmap before the reference is dropped.
         /// </summary>
-        private void ResetPreview(object sender, EventArgs e)
+        private void ClearList(object sender, EventArgs e)
         {
             dataTable.Rows.Clear();
-            GetGridImages();
-            bool flag = this.previewPicture.Image != null;
-            if (flag)
+            BindGrid();
+            if (this.previewPicture.Image != null)
             {
                 this.previewPicture.Image.Dispose();
                 this.previewPicture.Image = null;

@@ -103,7 +103,7 @@ namespace PhotoResizerExpert
         }
 
         /// <summary>
-        /// Writes one file's output: ProcessSelectedImages' steps (load, effects, resize, save,
+        /// Writes one file's output: PreviewResize' steps (load, effects, resize, save,
         /// EXIF), then the dates and the originals; gives the row's status.
         /// </summary>
         private string ResizeFile(string f, int counter, ref string outputFile)
@@ -210,7 +210,7 @@ namespace PhotoResizerExpert
             }
             if (folder != null && (Settings.Default.OZip || Settings.Default.ORAR || Settings.Default.OArchiveOther))
             {
-                watchWorker.RunWorkerAsync(folder);
+                archiveWorker.RunWorkerAsync(folder);
             }
             else
             {
@@ -245,7 +245,7 @@ namespace PhotoResizerExpert
         /// <summary>
         /// Opens the output folder (for the per-source entries, the first row's).
         /// </summary>
-        private void OnButtonStopClick(object sender, EventArgs e)
+        private void OnButtonOpenOutputClick(object sender, EventArgs e)
         {
             if (!CheckOutputFolderExists())
             {
@@ -277,7 +277,7 @@ namespace PhotoResizerExpert
             }
         }
 
-        private void OnButtonStartClick(object sender, EventArgs e)
+        private void OnButtonBrowseOutputClick(object sender, EventArgs e)
         {
             if (outputFolderDialog.ShowDialog(this) == DialogResult.OK)
             {
@@ -296,9 +296,9 @@ namespace PhotoResizerExpert
         }
 
         // The RAR program's path.
-        private void BrowseSourceFile(object sender, EventArgs e)
+        private void BrowseRarExe(object sender, EventArgs e)
         {
-            BrowseFile(profileNameBox);
+            BrowseFile(rarExePathBox);
         }
 
         private void BrowseFile(TextBox box)

@@ -204,7 +204,7 @@ namespace PhotoResizerExpert
             }
             if (dataTable.Rows.Count == 0)
             {
-                ResetPreview(sender, e);
+                ClearList(sender, e);
             }
             FillPreview();
         }
@@ -223,7 +223,7 @@ namespace PhotoResizerExpert
         /// <summary>
         /// The context menu's first item (folder image): opens the folder of the current row.
         /// </summary>
-        private void OnListRemoveItemClick(object sender, EventArgs e)
+        private void OnListOpenFolderClick(object sender, EventArgs e)
         {
             if (fileGrid.CurrentRow != null)
             {
@@ -234,7 +234,7 @@ namespace PhotoResizerExpert
         /// <summary>
         /// The context menu's second item: shows the current row at full size.
         /// </summary>
-        private void OnMenuOptionsClick(object sender, EventArgs e)
+        private void OnListPreviewClick(object sender, EventArgs e)
         {
             OpenPreviewWindow(sender, e);
         }
@@ -244,21 +244,21 @@ namespace PhotoResizerExpert
         /// </summary>
         private void OnListContextMenuOpening(object sender, CancelEventArgs e)
         {
-            listRemoveItem.Enabled = menuOptions.Enabled = menuAbout.Enabled = trayExitItem.Enabled = fileGrid.SelectedRows.Count > 0;
+            menuListOpenFolder.Enabled = menuListPreview.Enabled = menuListRemove.Enabled = menuListCopyNames.Enabled = fileGrid.SelectedRows.Count > 0;
         }
 
         // Edit menu: select all, none, and invert the selection.
-        private void OnMenuPresetsClick(object sender, EventArgs e)
+        private void OnMenuSelectAllClick(object sender, EventArgs e)
         {
             fileGrid.SelectAll();
         }
 
-        private void OnMenuHistoryClick(object sender, EventArgs e)
+        private void OnMenuSelectNoneClick(object sender, EventArgs e)
         {
             fileGrid.ClearSelection();
         }
 
-        private void OnMenuSettingsItemClick(object sender, EventArgs e)
+        private void OnMenuInvertSelectionClick(object sender, EventArgs e)
         {
             foreach (DataGridViewRow row in fileGrid.Rows)
             {
@@ -299,7 +299,7 @@ namespace PhotoResizerExpert
                 using (Bitmap image = frmPreviewImage.ReadBitmap(fileGrid.Rows[index].Cells[StringTable.Get(37766)].Value.ToString()))
                 {
                     float scale = Math.Min(1f, Math.Min((float)previewPicture.Width / image.Width, (float)previewPicture.Height / image.Height));
-                    previewPicture.Image = keepOriginalCheck.Checked ? new Bitmap(image, Math.Max(1, (int)(image.Width * scale)), Math.Max(1, (int)(image.Height * scale))) : null;
+                    previewPicture.Image = chkShowPreview.Checked ? new Bitmap(image, Math.Max(1, (int)(image.Width * scale)), Math.Max(1, (int)(image.Height * scale))) : null;
                     dimensionsLabel.Text = image.Width + " x " + image.Height;
                 }
             }
@@ -321,7 +321,7 @@ namespace PhotoResizerExpert
         /// </summary>
         private void FillPreview()
         {
-            GetGridImages();
+            BindGrid();
             // Mono sizes auto-sized columns only once, so they are fitted to the rows again here.
             if (autoSizeMenuItem.Checked)
             {
@@ -336,7 +336,7 @@ namespace PhotoResizerExpert
         /// <summary>
         /// Binds the grid to the table once; from then on it follows the rows.
         /// </summary>
-        private void GetGridImages()
+        private void BindGrid()
         {
             if (fileGrid.DataSource != dataTable)
             {

@@ -39,8 +39,8 @@ namespace PhotoResizerExpert
             cmbProfile.Items.Add(StringTable.Get(16383));
             cmbProfile.Items.Add(Localizer.Translate(StringTable.Get(34595)));
             cmbProfile.Items.AddRange(Profile.GetProfileNames());
-            menuHelpTopics.CheckOnClick = exploreOutputMenuItem.CheckOnClick = true;
-            menuHelpTopics.Checked = Settings.Default.ShowOperationCompletedMessage;
+            menuOptionsCompletedMessage.CheckOnClick = exploreOutputMenuItem.CheckOnClick = true;
+            menuOptionsCompletedMessage.Checked = Settings.Default.ShowOperationCompletedMessage;
             exploreOutputMenuItem.Checked = Settings.Default.ExploreOutputFolderWhenFinished;
             int index = Settings.Default.SelectedProfileIndex;
             cmbProfile.SelectedIndex = index < cmbProfile.Items.Count ? index : 0;
@@ -79,13 +79,13 @@ namespace PhotoResizerExpert
         /// </summary>
         private void frmMain_Resize(object sender, EventArgs e)
         {
-            if (WindowState != FormWindowState.Minimized && tabFormat.ClientSize.Height > editingList.Top + 40)
+            if (WindowState != FormWindowState.Minimized && tabEffects.ClientSize.Height > editingList.Top + 40)
             {
-                editingList.Height = tabFormat.ClientSize.Height - editingList.Top - 8;
+                editingList.Height = tabEffects.ClientSize.Height - editingList.Top - 8;
             }
         }
 
-        private void OnMenuToolsClick(object sender, EventArgs e)
+        private void OnMenuExitClick(object sender, EventArgs e)
         {
             Close();
         }
@@ -93,9 +93,9 @@ namespace PhotoResizerExpert
         /// <summary>
         /// The options button beside the profile row opens the Options menu.
         /// </summary>
-        private void OnButtonBrowseClick(object sender, EventArgs e)
+        private void OnButtonOptionsClick(object sender, EventArgs e)
         {
-            menuFileOpen.ShowDropDown();
+            menuOptions.ShowDropDown();
         }
 
         private void TrackBarValueChanged(object sender, EventArgs e)
@@ -109,24 +109,24 @@ namespace PhotoResizerExpert
         }
 
         // Each find/replace pair takes either wildcards or a regular expression, not both.
-        private void ThumbnailChanged(object sender, EventArgs e)
+        private void Wildcards2Changed(object sender, EventArgs e)
         {
-            if (chkWatchSubfolders.Checked) chkWatchFiles.Checked = false;
+            if (chkWildcards2.Checked) chkRegExp2.Checked = false;
         }
 
-        private void FullSizeChanged(object sender, EventArgs e)
+        private void RegExp2Changed(object sender, EventArgs e)
         {
-            if (chkWatchFiles.Checked) chkWatchSubfolders.Checked = false;
+            if (chkRegExp2.Checked) chkWildcards2.Checked = false;
         }
 
-        private void StretchToFitChanged(object sender, EventArgs e)
+        private void Wildcards1Changed(object sender, EventArgs e)
         {
-            if (chkWatchStart.Checked) chkWatchAutoStart.Checked = false;
+            if (chkWildcards1.Checked) chkRegExp1.Checked = false;
         }
 
-        private void KeepRatioChanged(object sender, EventArgs e)
+        private void RegExp1Changed(object sender, EventArgs e)
         {
-            if (chkWatchAutoStart.Checked) chkWatchStart.Checked = false;
+            if (chkRegExp1.Checked) chkWildcards1.Checked = false;
         }
 
         /// <summary>

@@ -16,9 +16,9 @@ namespace PhotoResizerExpert {
 		/// and clears the other setting; turning one off leaves the other as it is.
 		/// </summary>
 		private void CopyExifCheckedChanged( object sender, EventArgs e ) {
-			Properties.Settings.Default.CopyEXIFInformation = chkProfileAuto.Checked;
-			if( chkProfileAuto.Checked ) {
-				chkProfileSave.Checked = false;
+			Properties.Settings.Default.CopyEXIFInformation = chkCopyExif.Checked;
+			if( chkCopyExif.Checked ) {
+				chkClearExif.Checked = false;
 				Properties.Settings.Default.ClearEXIFInformation = false;
 			}
 		}
@@ -27,10 +27,10 @@ namespace PhotoResizerExpert {
 		/// Mirror of the copy handler: the other box is unchecked after both settings are written.
 		/// </summary>
 		private void ClearExifCheckedChanged( object sender, EventArgs e ) {
-			Properties.Settings.Default.ClearEXIFInformation = chkProfileSave.Checked;
-			if( chkProfileSave.Checked ) {
+			Properties.Settings.Default.ClearEXIFInformation = chkClearExif.Checked;
+			if( chkClearExif.Checked ) {
 				Properties.Settings.Default.CopyEXIFInformation = false;
-				chkProfileAuto.Checked = false;
+				chkCopyExif.Checked = false;
 			}
 		}
 
@@ -46,7 +46,7 @@ namespace PhotoResizerExpert {
 			}
 		}
 
-		private void HandleBlankEventA( object sender, EventArgs e ) {
+		private void OnHeightValueChanged( object sender, EventArgs e ) {
 
 		}
 
@@ -122,17 +122,17 @@ namespace PhotoResizerExpert {
 		}
 
 		private void FilterFoldersChanged( object sender, EventArgs e ) {
-			Properties.Settings.Default.ImageFilterFolder = chkProfileShare.Checked;
+			Properties.Settings.Default.ImageFilterFolder = chkFilterFolders.Checked;
 		}
 
 		private void FilterImagesChanged( object sender, EventArgs e ) {
-			Properties.Settings.Default.ImageFilterImages = chkProfileVisible.Checked;
+			Properties.Settings.Default.ImageFilterImages = chkFilterImages.Checked;
 		}
 
-		private void HandleBlankEventB( object sender, EventArgs e ) {
+		private void OnGridCellEvent( object sender, EventArgs e ) {
 
 		}
-		private void HandleBlankEventC( object sender, EventArgs e ) {
+		private void OnAdvancedTabClick( object sender, EventArgs e ) {
 		}
 		
 		private void UncheckAllEffects( object sender, EventArgs e ) {
@@ -141,13 +141,12 @@ namespace PhotoResizerExpert {
 			}
 		}
 
-		private void ProcessSelectedImages( object sender, EventArgs e ) {
+		private void PreviewResize( object sender, EventArgs e ) {
 			try {
 				if( fileGrid.CurrentRow == null ) {
 					return;
 				}
-				bool isOutputFolderExists = CheckOutputFolderExists();
-				if( !isOutputFolderExists ) {
+				if( !CheckOutputFolderExists() ) {
 					return;
 				}
 				// The preview reads the settings, so the controls' current values are saved first,
@@ -162,45 +161,43 @@ namespace PhotoResizerExpert {
 				string f = fileGrid.CurrentRow.Cells[ StringTable.Get( 37766 ) ].Value.ToString();
 
 				string tempFile = Path.GetTempFileName();
-				string newFile = tempFile;
 				// Substring(1) drops the leading dot; a file with no extension makes GetExtension
 				// return an empty string and Substring throws, which the outer catch reports as a
 				// message.
-				string re = Path.GetExtension( f ).ToLower().Substring( 1 );
+				string extension = Path.GetExtension( f ).ToLower().Substring( 1 );
 				// Format 0 keeps the source extension when it is one of the six writable types and
 				// otherwise falls back to the same type as format 2; formats 1 to 6 force one type
 				// each, and any other value leaves the source extension unchanged.
 				if( Properties.Settings.Default.OImageFormat == 0 ) {
-					if( re != StringTable.Get( 12651 ) &&
-						re != StringTable.Get( 12658 ) &&
-						re != StringTable.Get( 12665 ) &&
-						re != StringTable.Get( 12674 ) &&
-						re != StringTable.Get( 12681 ) &&
-						re != StringTable.Get( 12688 ) ) {
-						re = StringTable.Get( 12658 );
+					if( extension != StringTable.Get( 12651 ) &&
+						extension != StringTable.Get( 12658 ) &&
+						extension != StringTable.Get( 12665 ) &&
+						extension != StringTable.Get( 12674 ) &&
+						extension != StringTable.Get( 12681 ) &&
+						extension != StringTable.Get( 12688 ) ) {
+						extension = StringTable.Get( 12658 );
 					}
 				}
 				else if( Properties.Settings.Default.OImageFormat == 1 ) {
-					re = StringTable.Get( 12651 );
+					extension = StringTable.Get( 12651 );
 				}
 				else if( Properties.Settings.Default.OImageFormat == 2 ) {
-					re = StringTable.Get( 12658 );
+					extension = StringTable.Get( 12658 );
 				}
 				else if( Properties.Settings.Default.OImageFormat == 3 ) {
-					re = StringTable.Get( 12665 );
+					extension = StringTable.Get( 12665 );
 				}
 				else if( Properties.Settings.Default.OImageFormat == 4 ) {
-					re = StringTable.Get( 12674 );
+					extension = StringTable.Get( 12674 );
 				}
 				else if( Properties.Settings.Default.OImageFormat == 5 ) {
-					re = StringTable.Get( 12681 );
+					extension = StringTable.Get( 12681 );
 				}
 				else if( Properties.Settings.Default.OImageFormat == 6 ) {
-					re = StringTable.Get( 12688 );
+					extension = StringTable.Get( 12688 );
 				}
 
-				newFile = newFile + StringTable.Get( 115 ) + re;
-				string outputFile = newFile;
+				string outputFile = tempFile + StringTable.Get( 115 ) + extension;
 
 				// A zero width or height tells the resizer to derive that side; the fourth
 				// argument is true whenever at least one side is unchecked.
@@ -220,7 +217,7 @@ namespace PhotoResizerExpert {
 				// With effects selected the image is cloned before effects run, so effects always
 				// work on a copy and the loaded image can be released first.
 				if( Properties.Settings.Default.SelectedImageEditing != string.Empty ) {
-					Image image2 = (Image)image.Clone();
+					Image copy = (Image)image.Clone();
 					try {
 						image.Dispose();
 						image = null;
@@ -228,16 +225,16 @@ namespace PhotoResizerExpert {
 					catch {
 					}
 
-					Image image3 = ImageEditingHelper.ApplyImageEditing( image2 );
+					Image edited = ImageEditingHelper.ApplyImageEditing( copy );
 					try {
-						image2.Dispose();
-						image2 = null;
+						copy.Dispose();
+						copy = null;
 					}
 					catch {
 					}
 
-					Bitmap image4 = (Bitmap)image3.Clone();
-					Image image5 = ImageResizer.ResizeImage( image4, w, h, !chkWidth.Checked || !chkHeight.Checked,
+					Bitmap editedCopy = (Bitmap)edited.Clone();
+					Image resized = ImageResizer.ResizeImage( editedCopy, w, h, !chkWidth.Checked || !chkHeight.Checked,
 						Properties.Settings.Default.OSizeFormat == 0,
 						Properties.Settings.Default.OSizeFormat == 1,
 						Properties.Settings.Default.OSizeFormat == 2,
@@ -249,19 +246,19 @@ namespace PhotoResizerExpert {
 
 
 					try {
-						image4.Dispose();
-						image4 = null;
+						editedCopy.Dispose();
+						editedCopy = null;
 
-						image3.Dispose();
-						image3 = null;						
+						edited.Dispose();
+						edited = null;						
 					} catch{
 					}
 
-					bool Result = ImageHelper.SaveImage( outputFile, image5, f );
+					ImageHelper.SaveImage( outputFile, resized, f );
 
 					try {
-						image5.Dispose();
-						image5 = null;
+						resized.Dispose();
+						resized = null;
 					} catch {
 					}
 
@@ -271,8 +268,8 @@ namespace PhotoResizerExpert {
 					GC.WaitForPendingFinalizers();
 				}
 				else {
-					Bitmap image2 = (Bitmap)image.Clone();
-					Image image3 = ImageResizer.ResizeImage( image2, w, h, !chkWidth.Checked || !chkHeight.Checked,
+					Bitmap copy = (Bitmap)image.Clone();
+					Image resized = ImageResizer.ResizeImage( copy, w, h, !chkWidth.Checked || !chkHeight.Checked,
 						Properties.Settings.Default.OSizeFormat == 0,
 						Properties.Settings.Default.OSizeFormat == 1,
 						Properties.Settings.Default.OSizeFormat == 2,
@@ -281,15 +278,15 @@ namespace PhotoResizerExpert {
 						Properties.Settings.Default.OSizeFormat == 5,
 						Properties.Settings.Default.AspectRatio,
 						(float)Properties.Settings.Default.AspectRatioValue );
-					bool Result = ImageHelper.SaveImage( outputFile, image3, f );
+					ImageHelper.SaveImage( outputFile, resized, f );
 
 					try {
-						image2.Dispose();
-						image2 = null;
+						copy.Dispose();
+						copy = null;
 						image.Dispose();
 						image = null;
-						image3.Dispose();
-						image3 = null;
+						resized.Dispose();
+						resized = null;
 					} catch{
 					}
 
@@ -299,16 +296,16 @@ namespace PhotoResizerExpert {
 
 				// EXIF is always copied from the source first; when clearing is enabled it is then
 				// removed from the output, so clearing wins over copying.
-				bool resultOfCopyEXIF = EXIFCopier.CopyEXIF( f, outputFile );
+				EXIFCopier.CopyEXIF( f, outputFile );
 				if( Properties.Settings.Default.ClearEXIFInformation ) {
-					bool resultOfClearEXIF = EXIFCopier.ClearEXIF( outputFile );
+					EXIFCopier.ClearEXIF( outputFile );
 				}
 
 				// The cursor is reset before the modal preview opens so the wait cursor does not
 				// stay up while the dialog is shown.
 				this.Cursor = null;
 				frmPreviewImage frmPreview = new frmPreviewImage(outputFile);
-				DialogResult Result2 = frmPreview.ShowDialog( this );
+				frmPreview.ShowDialog( this );
 				frmPreview.Dispose();
 				// The preview shows a copy, so both temp files can go once it is closed.
 				File.Delete( outputFile );
@@ -340,12 +337,12 @@ namespace PhotoResizerExpert {
 			}
 			else if( e.Index == 2 && e.NewValue == CheckState.Checked ) {
 				frmHSL frmHSL = new frmHSL();
-				DialogResult r = frmHSL.ShowDialog( this );
+				frmHSL.ShowDialog( this );
 				frmHSL.Dispose();
 			}
 			else if( e.Index == 3 && e.NewValue == CheckState.Checked ) {
 				frmReplaceColor frmRC = new frmReplaceColor();
-				DialogResult r = frmRC.ShowDialog( this );
+				frmRC.ShowDialog( this );
 				frmRC.Dispose();
 			}
 			else if( e.Index == 4 && e.NewValue == CheckState.Checked ) {
@@ -355,7 +352,7 @@ namespace PhotoResizerExpert {
 				}
 
 				frmCrop frmCrop = new frmCrop();
-				DialogResult r = frmCrop.ShowDialog( this );
+				frmCrop.ShowDialog( this );
 				frmCrop.Dispose();
 			}
 			else if( e.Index == 5 && e.NewValue == CheckState.Checked ) {
@@ -424,7 +421,7 @@ namespace PhotoResizerExpert {
 				try {
 					Image i = ImageHelper.LoadImage( fileGrid.CurrentRow.Cells[ StringTable.Get( 37766 ) ].Value.ToString() );
 					frmBorder frm = new frmBorder( (Bitmap)i );
-					DialogResult r = frm.ShowDialog( this );
+					frm.ShowDialog( this );
 					frm.Dispose();
 					i.Dispose();
 				}
@@ -440,15 +437,15 @@ namespace PhotoResizerExpert {
 			if( frm.ShowDialog() == System.Windows.Forms.DialogResult.OK ) {
 				// The new profile starts from the settings of the profile named by key 16417, then
 				// is saved under the entered name.
-				bool resultOfReadProfile = Profile.ReadProfile( StringTable.Get( 16417 ) );
-				bool resultOfSaveProfile = Profile.SaveProfile( frm.txtProfileName.Text );
+				Profile.ReadProfile( StringTable.Get( 16417 ) );
+				Profile.SaveProfile( frm.txtProfileName.Text );
 				string[] pfNames = Profile.GetProfileNames();
 				cmbProfile.Items.Clear();
 
 				// The first two entries are fixed, so profile files start at index 2; index 1 is
 				// the entry that disables the tabs in ProfileSelectionChanged.
-				int idx1 = cmbProfile.Items.Add( StringTable.Get( 16383 ) );
-				int idx2 = cmbProfile.Items.Add( Localizer.Translate( StringTable.Get( 34595 ) ) );
+				cmbProfile.Items.Add( StringTable.Get( 16383 ) );
+				cmbProfile.Items.Add( Localizer.Translate( StringTable.Get( 34595 ) ) );
 
 				for( int i = 0; i < pfNames.Length; i++ ) {
 					string profileName = Path.GetFileNameWithoutExtension( pfNames[ i ] );
@@ -478,11 +475,11 @@ namespace PhotoResizerExpert {
 				return;
 			}
 
-			bool resultOfDelete = Profile.DeleteProfile( cmbProfile.Text );
+			Profile.DeleteProfile( cmbProfile.Text );
 			string[] pfNames = Profile.GetProfileNames();
 			cmbProfile.Items.Clear();
 
-			int idx1 = cmbProfile.Items.Add( StringTable.Get( 16383 ) );
+			cmbProfile.Items.Add( StringTable.Get( 16383 ) );
 			cmbProfile.Items.Add( Localizer.Translate( StringTable.Get( 34595 ) ) );
 
 			for( int i = 0; i < pfNames.Length; i++ ) {
@@ -564,8 +561,8 @@ namespace PhotoResizerExpert {
 			ProfileDefaults.WriteOutputDirToPath( cmbOutputDir.Text );
 			SaveProfile();
 			Properties.Settings.Default.OutputFolderText = cmbOutputDir.Text;
-			bool resultOfSaveProfile = Profile.SaveProfile( cmbProfile.Text );
-			UpdateContextMenuRegistry( cmbProfile.Text, allUsersCheckBox.Checked );
+			Profile.SaveProfile( cmbProfile.Text );
+			UpdateContextMenuRegistry( cmbProfile.Text, chkShowRightClick.Checked );
 		}
 
 		private void ProfileSelectionChanged( object sender, EventArgs e ) {
