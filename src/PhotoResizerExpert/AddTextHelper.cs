@@ -41,64 +41,64 @@ namespace PhotoResizerExpert
                     return null;
 
                 // Calculate the size of text block
-                int x = 0, y = 0;
+                int textWidth = 0, textHeight = 0;
                 // Text is measured on the target image's Graphics so the size matches its
                 // resolution; the float size is truncated to whole pixels.
                 using (Graphics graphics = Graphics.FromImage(main_img))
                 {
                     // Gets the total size of the watermarks set with their specific font types
                     SizeF crSize = graphics.MeasureString(txt, ifont);
-                    x = (int)crSize.Width;
-                    y = (int)crSize.Height;
+                    textWidth = (int)crSize.Width;
+                    textHeight = (int)crSize.Height;
                 }
 
-                int p1 = -1, p2 = -1;
+                int left = -1, top = -1;
                 // Positions 0–8 form a 3×3 grid read row by row: 0 top-left, 4 centre, 8
                 // bottom-right. For an 800-pixel-wide image and 200-pixel-wide text, the centre
                 // column gives 400 − 100 = 300. Any other value leaves both coordinates at −1.
                 switch (position)
                 {
                     case 0:
-                        p1 = 0;
-                        p2 = 0;
+                        left = 0;
+                        top = 0;
                         break;
                     case 1:
-                        p1 = main_img.Width / 2 - x / 2; ;
-                        p2 = 0;
+                        left = main_img.Width / 2 - textWidth / 2;
+                        top = 0;
                         break;
                     case 2:
-                        p1 = main_img.Width - x;
-                        p2 = 0;
+                        left = main_img.Width - textWidth;
+                        top = 0;
                         break;
                     case 3:
-                        p1 = 0;
-                        p2 = main_img.Height / 2 - y / 2;
+                        left = 0;
+                        top = main_img.Height / 2 - textHeight / 2;
                         break;
                     case 4:
-                        p1 = main_img.Width / 2 - x / 2;
-                        p2 = main_img.Height / 2 - y / 2;
+                        left = main_img.Width / 2 - textWidth / 2;
+                        top = main_img.Height / 2 - textHeight / 2;
                         break;
                     case 5:
-                        p1 = main_img.Width - x;
-                        p2 = main_img.Height / 2 - y / 2;
+                        left = main_img.Width - textWidth;
+                        top = main_img.Height / 2 - textHeight / 2;
                         break;
                     case 6:
-                        p1 = 0;
-                        p2 = main_img.Height - y;
+                        left = 0;
+                        top = main_img.Height - textHeight;
                         break;
                     case 7:
-                        p1 = main_img.Width / 2 - x / 2;
-                        p2 = main_img.Height - y;
+                        left = main_img.Width / 2 - textWidth / 2;
+                        top = main_img.Height - textHeight;
                         break;
                     case 8:
-                        p1 = main_img.Width - x;
-                        p2 = main_img.Height - y;
+                        left = main_img.Width - textWidth;
+                        top = main_img.Height - textHeight;
                         break;
                 }
                 // Offsets are added after anchoring, so they can push the text past an edge, where
                 // drawing is clipped.
-                p1 += xoffset;
-                p2 += yoffset;
+                left += xoffset;
+                top += yoffset;
 
                 // Drawing goes onto a clone so main_img stays unchanged; the caller owns the
                 // returned bitmap.
@@ -115,7 +115,7 @@ namespace PhotoResizerExpert
                     // text image displayed on it.
 
                     SolidBrush crBrush = new SolidBrush(Color.FromArgb(opacity, fontcolor.R, fontcolor.G, fontcolor.B));
-                    graphic.DrawString(txt, ifont, crBrush, new PointF(p1, p2));
+                    graphic.DrawString(txt, ifont, crBrush, new PointF(left, top));
                     crBrush.Dispose();
                     crBrush = null;
                 }

@@ -21,7 +21,7 @@ namespace PhotoResizerExpert
         /// Brightness is added to each channel, contrast (-100..100) scales the distance from
         /// mid-grey by ((100 + contrast) / 100) squared, then gamma (1 leaves it) is applied.
         /// </summary>
-        public static Bitmap SetContObj(Bitmap bmp, int brightness, int contrast, float gamma)
+        public static Bitmap SetBrightnessContrast(Bitmap bmp, int brightness, int contrast, float gamma)
         {
             double scale = Math.Pow((100.0 + contrast) / 100.0, 2);
             byte[] table = new byte[256];

@@ -38,7 +38,7 @@ namespace PhotoResizerExpert
                 }
                 if (height <= 0)
                 {
-                    int newheight = (int)((float)width / imageaspectratio);
+                    int newheight = (int)(width / imageaspectratio);
                     return CropPixels(img, (int)width, newheight, (int)offsetx, (int)offsety, position);
                 }
             }
@@ -106,7 +106,7 @@ namespace PhotoResizerExpert
                 }
                 if (height <= 0)
                 {
-                    int newheight2 = (int)((float)newwidth / imageaspectratio);
+                    int newheight2 = (int)(newwidth / imageaspectratio);
                     return CropPixels(img, (int)newwidth, newheight2, (int)newoffsetX, (int)newoffsetY, position);
                 }
 
@@ -139,7 +139,7 @@ namespace PhotoResizerExpert
                 }
                 if (height <= 0)
                 {
-                    int newheight2 = (int)((float)newwidth / imageaspectratio);
+                    int newheight2 = (int)(newwidth / imageaspectratio);
                     return CropPixels(img, (int)newwidth, newheight2, (int)newoffsetX, (int)newoffsetY, position);
                 }
             }
@@ -175,7 +175,7 @@ namespace PhotoResizerExpert
                 }
                 if (height <= 0)
                 {
-                    int newheight2 = (int)((float)newwidth / imageaspectratio);
+                    int newheight2 = (int)(newwidth / imageaspectratio);
                     return CropPixels(img, (int)newwidth, newheight2, (int)newoffsetX, (int)newoffsetY, position);
                 }
             }
@@ -185,10 +185,10 @@ namespace PhotoResizerExpert
 
                 // A point is 1/72 inch, so pixels = points × dpi / 72. For example, 36 pt at 96
                 // dpi gives 48 px.
-                float newheight = (float)height * (float)img.VerticalResolution / 72.0f;
-                float newwidth = (float)width * (float)img.HorizontalResolution / 72.0f;
-                float newoffsetY = (float)offsety * (float)img.VerticalResolution / 72.0f;
-                float newoffsetX = (float)offsetx * (float)img.HorizontalResolution / 72.0f;
+                float newheight = height * img.VerticalResolution / 72.0f;
+                float newwidth = width * img.HorizontalResolution / 72.0f;
+                float newoffsetY = offsety * img.VerticalResolution / 72.0f;
+                float newoffsetX = offsetx * img.HorizontalResolution / 72.0f;
 
                 if (width > 0 && height > 0)
                 {
@@ -201,7 +201,7 @@ namespace PhotoResizerExpert
                  }
                 if (height <= 0)
                 {
-                    int newheight2 = (int)((float)newwidth / imageaspectratio);
+                    int newheight2 = (int)(newwidth / imageaspectratio);
                     return CropPixels(img, (int)newwidth, newheight2, (int)newoffsetX, (int)newoffsetY, position);
                 }
             }
@@ -242,7 +242,7 @@ namespace PhotoResizerExpert
                     top = 0;
                     break;
                 case 2:
-                    left = (main_img.Width) - (width);
+                    left = main_img.Width - width;
                     top = 0;
                     break;
                 case 3:
@@ -254,20 +254,20 @@ namespace PhotoResizerExpert
                     top = (main_img.Height / 2) - (height / 2);
                     break;
                 case 5:
-                    left = (main_img.Width) - (width);
+                    left = main_img.Width - width;
                     top = (main_img.Height / 2) - (height / 2);
                     break;
                 case 6:
                     left = 0;
-                    top = (main_img.Height) - (height);
+                    top = main_img.Height - height;
                     break;
                 case 7:
                     left = (main_img.Width / 2) - (width / 2);
-                    top = (main_img.Height) - (height);
+                    top = main_img.Height - height;
                     break;
                 case 8:
-                    left = (main_img.Width) - (width);
-                    top = (main_img.Height) - (height);
+                    left = main_img.Width - width;
+                    top = main_img.Height - height;
                     break;
 
             }
@@ -278,8 +278,7 @@ namespace PhotoResizerExpert
             // only part of it.
             Bitmap fin_img = new Bitmap(width, height);
 
-            Graphics g = Graphics.FromImage(fin_img);
-            using (g)
+            using (Graphics g = Graphics.FromImage(fin_img))
             {
                 // The source and destination rectangles share one size, clipped to what lies right
                 // of left and below top, so there is no scaling. Any part of the new bitmap the
@@ -296,13 +295,13 @@ namespace PhotoResizerExpert
         /// </summary>
         public static Bitmap CropPercentage(Bitmap main_img, float percw, float perch, float offsetx, float offsety, int position)
         {
-            int width = (int)((float)percw / 100 * main_img.Width);
-            int height = (int)((float)perch / 100 * main_img.Height);
+            int width = (int)(percw / 100 * main_img.Width);
+            int height = (int)(perch / 100 * main_img.Height);
 
             // Offsets scale with the same axis as the size they shift, so a 10% x-offset on a 1000
             // px image moves the crop 100 px.
-            int offsetxp = (int)((float)offsetx / 100 * main_img.Width);
-            int offsetyp = (int)((float)offsety / 100 * main_img.Height);
+            int offsetxp = (int)(offsetx / 100 * main_img.Width);
+            int offsetyp = (int)(offsety / 100 * main_img.Height);
 
             int left = -1;
             int top = -1;
@@ -317,7 +316,7 @@ namespace PhotoResizerExpert
                     top = 0;
                     break;
                 case 2:
-                    left = (main_img.Width) - (width);
+                    left = main_img.Width - width;
                     top = 0;
                     break;
                 case 3:
@@ -329,20 +328,20 @@ namespace PhotoResizerExpert
                     top = (main_img.Height / 2) - (height / 2);
                     break;
                 case 5:
-                    left = (main_img.Width) - (width);
+                    left = main_img.Width - width;
                     top = (main_img.Height / 2) - (height / 2);
                     break;
                 case 6:
                     left = 0;
-                    top = (main_img.Height) - (height);
+                    top = main_img.Height - height;
                     break;
                 case 7:
                     left = (main_img.Width / 2) - (width / 2);
-                    top = (main_img.Height) - (height);
+                    top = main_img.Height - height;
                     break;
                 case 8:
-                    left = (main_img.Width) - (width);
-                    top = (main_img.Height) - (height);
+                    left = main_img.Width - width;
+                    top = main_img.Height - height;
                     break;
 
             }
@@ -351,8 +350,7 @@ namespace PhotoResizerExpert
             top += offsetyp;
             Bitmap fin_img = new Bitmap(width, height);
 
-            Graphics g = Graphics.FromImage(fin_img);
-            using (g)
+            using (Graphics g = Graphics.FromImage(fin_img))
             {
                 g.DrawImage(main_img, new Rectangle(0, 0, Math.Min(width, main_img.Width - left), Math.Min(height, main_img.Height - top)), new Rectangle(left, top, Math.Min(width, main_img.Width - left), Math.Min(height, main_img.Height - top)), GraphicsUnit.Pixel);
             }
@@ -365,7 +363,7 @@ namespace PhotoResizerExpert
         /// selindex picks the unit of the stored crop width: 0 pixels, 1 percent, 2 inches, 3 cm, 4
         /// mm, 5 points. Any other index yields 0.
         /// </summary>
-        private static int FillPixels(int selindex, Image img)
+        private static int FillWidth(int selindex, Image img)
         {
             if (selindex == 0) return Properties.Settings.Default.CropWidth;
             if (selindex == 1) return GetPixelsFromPercentage((Bitmap)img, true, Properties.Settings.Default.CropWidth);
@@ -378,7 +376,7 @@ namespace PhotoResizerExpert
         }
 
         /// <summary>
-        /// This uses the same unit indexes as FillPixels, but reads the stored crop height and
+        /// This uses the same unit indexes as FillWidth, but reads the stored crop height and
         /// converts along the vertical axis.
         /// </summary>
         private static int FillHeight(int selindex, Image img)
@@ -404,16 +402,15 @@ namespace PhotoResizerExpert
         public static float GetPercentageFromPixels(Bitmap bmp, bool width, int current)
         {
             float pixels = current;
-            float inch;
-            if (width) inch = bmp.Width;
-            else inch = bmp.Height;
-            float perc = 100;
-            return (pixels * perc) / inch;
+            float side;
+            if (width) side = bmp.Width;
+            else side = bmp.Height;
+            return pixels * 100 / side;
         }
         public static float GetInchesFromPixels(Bitmap bmp, bool width, int current)
         {
-            if (width) return ((float)current / bmp.HorizontalResolution);
-            else return ((float)current / bmp.VerticalResolution);
+            if (width) return (float)current / bmp.HorizontalResolution;
+            else return (float)current / bmp.VerticalResolution;
         }
 
         /// <summary>
@@ -422,8 +419,8 @@ namespace PhotoResizerExpert
         /// </summary>
         public static float GetCmFromPixels(Bitmap bmp, bool width, int current)
         {
-            if (width) return ((float)current / ((bmp.HorizontalResolution) * 0.393700787f));
-            else return ((float)current / ((bmp.VerticalResolution) * 0.393700787f));
+            if (width) return (float)current / (bmp.HorizontalResolution * 0.393700787f);
+            else return (float)current / (bmp.VerticalResolution * 0.393700787f);
         }
 
         /// <summary>
@@ -431,8 +428,8 @@ namespace PhotoResizerExpert
         /// </summary>
         public static float GetMmFromPixels(Bitmap bmp, bool width, int current)
         {
-            if (width) return (10 * (float)current / ((bmp.HorizontalResolution) * 0.393700787f));
-            else return (10 * (float)current / ((bmp.VerticalResolution) * 0.393700787f));
+            if (width) return 10 * (float)current / (bmp.HorizontalResolution * 0.393700787f);
+            else return 10 * (float)current / (bmp.VerticalResolution * 0.393700787f);
         }
 
         /// <summary>
@@ -440,8 +437,8 @@ namespace PhotoResizerExpert
         /// </summary>
         public static float GetPointsFromPixels(Bitmap bmp, bool width, int current)
         {
-            if (width) return ((72 * (float)current) / bmp.HorizontalResolution);
-            else return ((72 * (float)current) / bmp.VerticalResolution);
+            if (width) return 72 * (float)current / bmp.HorizontalResolution;
+            else return 72 * (float)current / bmp.VerticalResolution;
         }
 
         /// <summary>
@@ -449,11 +446,10 @@ namespace PhotoResizerExpert
         /// </summary>
         public static int GetPixelsFromPercentage(Bitmap bmp, bool width, float x)
         {
-            float inch;
-            if (width) inch = bmp.Width;
-            else inch = bmp.Height;
-            float perc = 100;
-            return (int)((x * inch) / perc);
+            float side;
+            if (width) side = bmp.Width;
+            else side = bmp.Height;
+            return (int)(x * side / 100);
         }
 
         /// <summary>
@@ -462,14 +458,14 @@ namespace PhotoResizerExpert
         /// </summary>
         public static int GetPixelsFromInches(Bitmap bmp, bool width, float x)
         {
-            if (width) return (int)((float)x * bmp.HorizontalResolution);
-            else return (int)((float)x * bmp.VerticalResolution);
+            if (width) return (int)(x * bmp.HorizontalResolution);
+            else return (int)(x * bmp.VerticalResolution);
         }
 
         public static int GetPixelsFromCm(Bitmap bmp, bool width, float x)
         {
-            if (width) return (int)((float)x * ((bmp.HorizontalResolution) * 0.393700787f));
-            else return (int)((float)x * ((bmp.VerticalResolution) * 0.393700787f));
+            if (width) return (int)(x * (bmp.HorizontalResolution * 0.393700787f));
+            else return (int)(x * (bmp.VerticalResolution * 0.393700787f));
         }
 
         /// <summary>
@@ -477,14 +473,14 @@ namespace PhotoResizerExpert
         /// </summary>
         public static int GetPixelsFromMm(Bitmap bmp, bool width, float x)
         {
-            if (width) return (int)((float)x * ((bmp.HorizontalResolution) * 0.0393700787f));
-            else return (int)((float)x * ((bmp.VerticalResolution) * 0.0393700787f));
+            if (width) return (int)(x * (bmp.HorizontalResolution * 0.0393700787f));
+            else return (int)(x * (bmp.VerticalResolution * 0.0393700787f));
         }
 
         public static int GetPixelsFromPoints(Bitmap bmp, bool width, float x)
         {
-            if (width) return (int)((x * (float)bmp.HorizontalResolution / 72));
-            else return (int)((x * (float)bmp.VerticalResolution / 72));
+            if (width) return (int)(x * bmp.HorizontalResolution / 72);
+            else return (int)(x * bmp.VerticalResolution / 72);
         }
 
         #endregion

@@ -176,15 +176,14 @@ namespace PhotoResizerExpert
                     System.Drawing.Bitmap cloneImage = (System.Drawing.Bitmap)img.Clone();
 
                     float bGammaPercent = PhotoResizerExpert.Properties.Settings.Default.BGamma;
-                    float bGammaPercent100 = 100.0f;
                     // Gamma is stored as a percentage, so a setting of 150 reaches the adjuster as
                     // 1.5 and 100 as 1.0.
-                    float bGammaPercentFloat = bGammaPercent / bGammaPercent100;
+                    float gamma = bGammaPercent / 100.0f;
 
-                    System.Drawing.Bitmap cClone = ColorAdjuster.SetContObj(cloneImage,
+                    System.Drawing.Bitmap cClone = ColorAdjuster.SetBrightnessContrast(cloneImage,
                         PhotoResizerExpert.Properties.Settings.Default.BBrightness,
                         PhotoResizerExpert.Properties.Settings.Default.BContrast,
-                        bGammaPercentFloat);
+                        gamma);
 
                     img.Dispose();
                     img = null;
@@ -202,36 +201,36 @@ namespace PhotoResizerExpert
                     System.Drawing.Bitmap cloneImage = (System.Drawing.Bitmap)img.Clone();
 
                     // Hue
-                    if (PhotoResizerExpert.Properties.Settings.Default.HSLH != (double)0)
+                    if (PhotoResizerExpert.Properties.Settings.Default.HSLH != 0)
                     {
                         // Hue is stored in degrees and scaled to a 0..1 fraction, so 180 becomes
                         // 0.5.
                         float h = (float)(PhotoResizerExpert.Properties.Settings.Default.HSLH / 360.0);
-                        System.Drawing.Bitmap cloneImage2 = ColorSpace.Hue(cloneImage, h);
+                        System.Drawing.Bitmap newImage = ColorSpace.Hue(cloneImage, h);
                         // The previous intermediate bitmap is disposed as soon as its replacement
                         // exists, so only one intermediate is alive at a time.
                         cloneImage.Dispose();
                         cloneImage = null;
-                        cloneImage = cloneImage2;
+                        cloneImage = newImage;
                     }
                     // Saturation
-                    if (PhotoResizerExpert.Properties.Settings.Default.HSLS != (double)0)
+                    if (PhotoResizerExpert.Properties.Settings.Default.HSLS != 0)
                     {
                         // Saturation and luminance are stored as percentages, so 50 becomes 0.5.
                         float s = (float)(PhotoResizerExpert.Properties.Settings.Default.HSLS / 100.0);
-                        System.Drawing.Bitmap cloneImage2 = ColorSpace.Saturation(cloneImage, s);
+                        System.Drawing.Bitmap newImage = ColorSpace.Saturation(cloneImage, s);
                         cloneImage.Dispose();
                         cloneImage = null;
-                        cloneImage = cloneImage2;
+                        cloneImage = newImage;
                     }
                     // Luminance
-                    if (PhotoResizerExpert.Properties.Settings.Default.HSLL != (double)0)
+                    if (PhotoResizerExpert.Properties.Settings.Default.HSLL != 0)
                     {
                         float l = (float)(PhotoResizerExpert.Properties.Settings.Default.HSLL / 100.0);
-                        System.Drawing.Bitmap cloneImage2 = ColorSpace.Luminance(cloneImage, l);
+                        System.Drawing.Bitmap newImage = ColorSpace.Luminance(cloneImage, l);
                         cloneImage.Dispose();
                         cloneImage = null;
-                        cloneImage = cloneImage2;
+                        cloneImage = newImage;
                     }
 
                     img.Dispose();
@@ -275,7 +274,7 @@ namespace PhotoResizerExpert
                 {
                     System.Drawing.Bitmap cloneImage = (System.Drawing.Bitmap)img.Clone();
 
-                    System.Drawing.Image cloneImage2 = null;
+                    System.Drawing.Image newImage = null;
                     // Crop, Canvas, Watermark, Add Text and Border swallow any exception. On
                     // failure img keeps the clone from the top of the loop, so that step is
                     // silently skipped and later steps still run.
@@ -283,10 +282,10 @@ namespace PhotoResizerExpert
                     {
                         // A dimension whose checkbox is off is passed as 0. The enable flag is
                         // true if either dimension is checked.
-                        cloneImage2 = CropHelper.Crop(cloneImage,
+                        newImage = CropHelper.Crop(cloneImage,
                             PhotoResizerExpert.Properties.Settings.Default.CropCWidth ? PhotoResizerExpert.Properties.Settings.Default.CropWidth : 0,
                             PhotoResizerExpert.Properties.Settings.Default.CropCHeight ? PhotoResizerExpert.Properties.Settings.Default.CropHeight : 0,
-                            (PhotoResizerExpert.Properties.Settings.Default.CropCWidth || PhotoResizerExpert.Properties.Settings.Default.CropCHeight),
+                            PhotoResizerExpert.Properties.Settings.Default.CropCWidth || PhotoResizerExpert.Properties.Settings.Default.CropCHeight,
                             PhotoResizerExpert.Properties.Settings.Default.CropSizeFormat == 0,
                             PhotoResizerExpert.Properties.Settings.Default.CropSizeFormat == 1,
                             PhotoResizerExpert.Properties.Settings.Default.CropSizeFormat == 2,
@@ -302,9 +301,9 @@ namespace PhotoResizerExpert
                         // This replaces img only once Crop has returned. The clone passed in is
                         // disposed afterwards, unless Crop handed it back uncropped as its result.
                         img.Dispose();
-                        img = cloneImage2;
+                        img = newImage;
 
-                        if (cloneImage2 != cloneImage) cloneImage.Dispose();
+                        if (newImage != cloneImage) cloneImage.Dispose();
                         cloneImage = null;
                     }
                     catch { cloneImage.Dispose(); }
@@ -315,16 +314,16 @@ namespace PhotoResizerExpert
                 {
                     System.Drawing.Bitmap cloneImage = (System.Drawing.Bitmap)img.Clone();
 
-                    System.Drawing.Image cloneImage2 = null;
+                    System.Drawing.Image newImage = null;
                     try
                     {
                         // The canvas size counts as set only when both width and height are
                         // non-zero. Size format 0 to 5 maps to six one-hot flags.
-                        cloneImage2 = CanvasResizer.Canvas(cloneImage,
+                        newImage = CanvasResizer.Canvas(cloneImage,
                             PhotoResizerExpert.Properties.Settings.Default.CanvasWidth,
                             PhotoResizerExpert.Properties.Settings.Default.CanvasHeight,
                             PhotoResizerExpert.Properties.Settings.Default.CanvasBackgroundColor,
-                            (PhotoResizerExpert.Properties.Settings.Default.CanvasWidth != (float)0 && PhotoResizerExpert.Properties.Settings.Default.CanvasHeight != (float)0),
+                            PhotoResizerExpert.Properties.Settings.Default.CanvasWidth != 0 && PhotoResizerExpert.Properties.Settings.Default.CanvasHeight != 0,
                             PhotoResizerExpert.Properties.Settings.Default.CanvasSizeFormat == 0,
                             PhotoResizerExpert.Properties.Settings.Default.CanvasSizeFormat == 1,
                             PhotoResizerExpert.Properties.Settings.Default.CanvasSizeFormat == 2,
@@ -333,7 +332,7 @@ namespace PhotoResizerExpert
                             PhotoResizerExpert.Properties.Settings.Default.CanvasSizeFormat == 5);
 
                         img.Dispose();
-                        img = cloneImage2;
+                        img = newImage;
 
                         cloneImage.Dispose();
                         cloneImage = null;
@@ -346,10 +345,10 @@ namespace PhotoResizerExpert
                 {
                     System.Drawing.Bitmap cloneImage = (System.Drawing.Bitmap)img.Clone();
 
-                    System.Drawing.Image cloneImage2 = null;
+                    System.Drawing.Image newImage = null;
                     try
                     {
-                        cloneImage2 = WatermarkRenderer.WatermarkImage(cloneImage,
+                        newImage = WatermarkRenderer.WatermarkImage(cloneImage,
                             PhotoResizerExpert.Properties.Settings.Default.WatermarkRadioIndex,
                             PhotoResizerExpert.Properties.Settings.Default.WatermarkSize,
                             PhotoResizerExpert.Properties.Settings.Default.WatermarkOpacity,
@@ -358,7 +357,7 @@ namespace PhotoResizerExpert
                             PhotoResizerExpert.Properties.Settings.Default.WatermarkImage);
 
                         img.Dispose();
-                        img = cloneImage2;
+                        img = newImage;
 
                         cloneImage.Dispose();
                         cloneImage = null;
@@ -373,7 +372,7 @@ namespace PhotoResizerExpert
                     {
                         System.Drawing.Bitmap cloneImage = (System.Drawing.Bitmap)img.Clone();
 
-                        System.Drawing.Image cloneImage2 = AddTextHelper.AddText(cloneImage,
+                        System.Drawing.Image newImage = AddTextHelper.AddText(cloneImage,
                                                                             PhotoResizerExpert.Properties.Settings.Default.AddTextRadioIndex,
                                                                             PhotoResizerExpert.Properties.Settings.Default.AddTextText,
                                                                             PhotoResizerExpert.Properties.Settings.Default.AddTextFont,
@@ -383,10 +382,10 @@ namespace PhotoResizerExpert
                                                                             PhotoResizerExpert.Properties.Settings.Default.AddTextOffsetY);
 
                         img.Dispose();
-                        img = cloneImage2;
+                        img = newImage;
 
                         // AddText hands back its input when drawing fails; that is img now.
-                        if (cloneImage2 != cloneImage) cloneImage.Dispose();
+                        if (newImage != cloneImage) cloneImage.Dispose();
                         cloneImage = null;
                     }
                     catch { }
@@ -397,12 +396,12 @@ namespace PhotoResizerExpert
                 {
                     System.Drawing.Bitmap cloneImage = (System.Drawing.Bitmap)img.Clone();
 
-                    System.Drawing.Image cloneImage2 = null;
+                    System.Drawing.Image newImage = null;
                     try
                     {
                         // The width of each border style that is switched off is passed as 0,
                         // whatever width is stored for it.
-                        cloneImage2 = BorderRenderer.ApplyBorder(cloneImage,
+                        newImage = BorderRenderer.ApplyBorder(cloneImage,
                                                                PhotoResizerExpert.Properties.Settings.Default.BorderStyle1,
                                                                PhotoResizerExpert.Properties.Settings.Default.BorderStyle2,
                                                                PhotoResizerExpert.Properties.Settings.Default.BorderStyle3,
@@ -419,7 +418,7 @@ namespace PhotoResizerExpert
                                                               );
 
                         img.Dispose();
-                        img = cloneImage2;
+                        img = newImage;
 
                         cloneImage.Dispose();
                         cloneImage = null;
@@ -462,11 +461,11 @@ namespace PhotoResizerExpert
                 // grayscale modes 0 to 2. 23 and above index editingName.
                 if (int.Parse(lst[g]) >= 15 && int.Parse(lst[g]) < 20)
                 {
-                    int ml = int.Parse(lst[g]) - 15;
+                    int mode = int.Parse(lst[g]) - 15;
 
                     System.Drawing.Bitmap cloneImage = (System.Drawing.Bitmap)img.Clone();
                     // The returned bitmap becomes img.
-                    System.Drawing.Bitmap newImage = ColorManager.SwapColors(cloneImage, ml);
+                    System.Drawing.Bitmap newImage = ColorManager.SwapColors(cloneImage, mode);
                     img.Dispose();
                     cloneImage.Dispose();
                     img = newImage;
@@ -475,10 +474,10 @@ namespace PhotoResizerExpert
                 }
                 if (int.Parse(lst[g]) >= 20 && int.Parse(lst[g]) < 23)
                 {
-                    int ml = int.Parse(lst[g]) - 20;
+                    int mode = int.Parse(lst[g]) - 20;
 
                     System.Drawing.Bitmap cloneImage = (System.Drawing.Bitmap)img.Clone();
-                    System.Drawing.Bitmap newImage = ColorManager.ColorGrayscale(cloneImage, ml);
+                    System.Drawing.Bitmap newImage = ColorManager.ColorGrayscale(cloneImage, mode);
                     img.Dispose();
                     cloneImage.Dispose();
                     img = newImage;
@@ -492,9 +491,9 @@ namespace PhotoResizerExpert
                     // return a new bitmap that replaces it.
                     Bitmap _bmp = (Bitmap)img;
 
-                    int index_outsp = int.Parse(lst[g]) - 23;
+                    int editingIndex = int.Parse(lst[g]) - 23;
                     // Because the index is offset by 23, a code of 23 reads editingName[0].
-                    string m = editingName[index_outsp];
+                    string m = editingName[editingIndex];
 
                     bool sIgnoreRes;
 
@@ -600,302 +599,283 @@ namespace PhotoResizerExpert
                     // Unsharp Filter Effects (All)
                     else if (m == "ExBitmap5.CF - Blur3x3Filter")
                     {
-                        Blur3x3Filter _ExBmp_CF_Blur3x3Filter = new Blur3x3Filter();
-                        _bmp = ExtBitmap5.ConvolutionFilter<Blur3x3Filter>(_bmp, _ExBmp_CF_Blur3x3Filter);
+                        _bmp = ExtBitmapConvolution.ConvolutionFilter(_bmp, new Blur3x3Filter());
                     }
                     else if (m == "ExBitmap5.CF - Blur5x5Filter")
                     {
-                        Blur5x5Filter _ExBmp_CF_Blur5x5Filter = new Blur5x5Filter();
-                        _bmp = ExtBitmap5.ConvolutionFilter<Blur5x5Filter>(_bmp, _ExBmp_CF_Blur5x5Filter);
+                        _bmp = ExtBitmapConvolution.ConvolutionFilter(_bmp, new Blur5x5Filter());
                     }
                     else if (m == "ExBitmap5.CF - Gaussian3x3BlurFilter")
                     {
-                        Gaussian3x3BlurFilter _ExBmp_CF_Gaussian3x3BlurFilter = new Gaussian3x3BlurFilter();
-                        _bmp = ExtBitmap5.ConvolutionFilter<Gaussian3x3BlurFilter>(_bmp, _ExBmp_CF_Gaussian3x3BlurFilter);
+                        _bmp = ExtBitmapConvolution.ConvolutionFilter(_bmp, new Gaussian3x3BlurFilter());
                     }
                     else if (m == "ExBitmap5.CF - Gaussian5x5BlurFilter")
                     {
-                        Gaussian5x5BlurFilter _ExBmp_CF_Gaussian5x5BlurFilter = new Gaussian5x5BlurFilter();
-                        _bmp = ExtBitmap5.ConvolutionFilter<Gaussian5x5BlurFilter>(_bmp, _ExBmp_CF_Gaussian5x5BlurFilter);
+                        _bmp = ExtBitmapConvolution.ConvolutionFilter(_bmp, new Gaussian5x5BlurFilter());
                     }
                     else if (m == "ExBitmap5.CF - SoftenFilter")
                     {
-                        SoftenFilter _ExBmp_CF_SoftenFilter = new SoftenFilter();
-                        _bmp = ExtBitmap5.ConvolutionFilter<SoftenFilter>(_bmp, _ExBmp_CF_SoftenFilter);
+                        _bmp = ExtBitmapConvolution.ConvolutionFilter(_bmp, new SoftenFilter());
                     }
                     else if (m == "ExBitmap5.CF - MotionBlurFilter")
                     {
-                        MotionBlurFilter _ExBmp_CF_MotionBlurFilter = new MotionBlurFilter();
-                        _bmp = ExtBitmap5.ConvolutionFilter<MotionBlurFilter>(_bmp, _ExBmp_CF_MotionBlurFilter);
+                        _bmp = ExtBitmapConvolution.ConvolutionFilter(_bmp, new MotionBlurFilter());
                     }
                     else if (m == "ExBitmap5.CF - MotionBlurLeftToRightFilter")
                     {
-                        MotionBlurLeftToRightFilter _ExBmp_CF_MotionBlurLeftToRightFilter = new MotionBlurLeftToRightFilter();
-                        _bmp = ExtBitmap5.ConvolutionFilter<MotionBlurLeftToRightFilter>(_bmp, _ExBmp_CF_MotionBlurLeftToRightFilter);
+                        _bmp = ExtBitmapConvolution.ConvolutionFilter(_bmp, new MotionBlurLeftToRightFilter());
                     }
                     else if (m == "ExBitmap5.CF - MotionBlurRightToLeftFilter")
                     {
-                        MotionBlurRightToLeftFilter _ExBmp_CF_MotionBlurRightToLeftFilter = new MotionBlurRightToLeftFilter();
-                        _bmp = ExtBitmap5.ConvolutionFilter<MotionBlurRightToLeftFilter>(_bmp, _ExBmp_CF_MotionBlurRightToLeftFilter);
+                        _bmp = ExtBitmapConvolution.ConvolutionFilter(_bmp, new MotionBlurRightToLeftFilter());
                     }
                     else if (m == "ExBitmap5.CF - SharpenFilter")
                     {
-                        SharpenFilter _ExBmp_CF_SharpenFilter = new SharpenFilter();
-                        _bmp = ExtBitmap5.ConvolutionFilter<SharpenFilter>(_bmp, _ExBmp_CF_SharpenFilter);
+                        _bmp = ExtBitmapConvolution.ConvolutionFilter(_bmp, new SharpenFilter());
                     }
                     else if (m == "ExBitmap5.CF - Sharpen3x3Filter")
                     {
-                        Sharpen3x3Filter _ExBmp_CF_Sharpen3x3Filter = new Sharpen3x3Filter();
-                        _bmp = ExtBitmap5.ConvolutionFilter<Sharpen3x3Filter>(_bmp, _ExBmp_CF_Sharpen3x3Filter);
+                        _bmp = ExtBitmapConvolution.ConvolutionFilter(_bmp, new Sharpen3x3Filter());
                     }
                     else if (m == "ExBitmap5.CF - Sharpen3x3FactorFilter")
                     {
-                        Sharpen3x3FactorFilter _ExBmp_CF_Sharpen3x3FactorFilter = new Sharpen3x3FactorFilter();
-                        _bmp = ExtBitmap5.ConvolutionFilter<Sharpen3x3FactorFilter>(_bmp, _ExBmp_CF_Sharpen3x3FactorFilter);
+                        _bmp = ExtBitmapConvolution.ConvolutionFilter(_bmp, new Sharpen3x3FactorFilter());
                     }
                     else if (m == "ExBitmap5.CF - Sharpen5x5Filter")
                     {
-                        Sharpen5x5Filter _ExBmp_CF_Sharpen5x5Filter = new Sharpen5x5Filter();
-                        _bmp = ExtBitmap5.ConvolutionFilter<Sharpen5x5Filter>(_bmp, _ExBmp_CF_Sharpen5x5Filter);
+                        _bmp = ExtBitmapConvolution.ConvolutionFilter(_bmp, new Sharpen5x5Filter());
                     }
                     else if (m == "ExBitmap5.CF - IntenseSharpenFilter")
                     {
-                        IntenseSharpenFilter _ExBmp_CF_IntenseSharpenFilter = new IntenseSharpenFilter();
-                        _bmp = ExtBitmap5.ConvolutionFilter<IntenseSharpenFilter>(_bmp, _ExBmp_CF_IntenseSharpenFilter);
+                        _bmp = ExtBitmapConvolution.ConvolutionFilter(_bmp, new IntenseSharpenFilter());
                     }
                     else if (m == "ExBitmap5.CF - EmbossFilter")
                     {
-                        EmbossFilter _ExBmp_CF_EmbossFilter = new EmbossFilter();
-                        _bmp = ExtBitmap5.ConvolutionFilter<EmbossFilter>(_bmp, _ExBmp_CF_EmbossFilter);
+                        _bmp = ExtBitmapConvolution.ConvolutionFilter(_bmp, new EmbossFilter());
                     }
                     else if (m == "ExBitmap5.CF - Emboss45DegreeFilter")
                     {
-                        Emboss45DegreeFilter _ExBmp_CF_Emboss45DegreeFilter = new Emboss45DegreeFilter();
-                        _bmp = ExtBitmap5.ConvolutionFilter<Emboss45DegreeFilter>(_bmp, _ExBmp_CF_Emboss45DegreeFilter);
+                        _bmp = ExtBitmapConvolution.ConvolutionFilter(_bmp, new Emboss45DegreeFilter());
                     }
                     else if (m == "ExBitmap5.CF - EmbossTopLeftBottomRightFilter")
                     {
-                        EmbossTopLeftBottomRightFilter _ExBmp_CF_EmbossTopLeftBottomRightFilter = new EmbossTopLeftBottomRightFilter();
-                        _bmp = ExtBitmap5.ConvolutionFilter<EmbossTopLeftBottomRightFilter>(_bmp, _ExBmp_CF_EmbossTopLeftBottomRightFilter);
+                        _bmp = ExtBitmapConvolution.ConvolutionFilter(_bmp, new EmbossTopLeftBottomRightFilter());
                     }
                     else if (m == "ExBitmap5.CF - IntenseEmbossFilter")
                     {
-                        IntenseEmbossFilter _ExBmp_CF_IntenseEmbossFilter = new IntenseEmbossFilter();
-                        _bmp = ExtBitmap5.ConvolutionFilter<IntenseEmbossFilter>(_bmp, _ExBmp_CF_IntenseEmbossFilter);
+                        _bmp = ExtBitmapConvolution.ConvolutionFilter(_bmp, new IntenseEmbossFilter());
                     }
                     else if (m == "ExBitmap5.CF - EdgeDetection45DegreeFilter")
                     {
-                        EdgeDetection45DegreeFilter _ExBmp_CF_EdgeDetection45DegreeFilter = new EdgeDetection45DegreeFilter();
-                        _bmp = ExtBitmap5.ConvolutionFilter<EdgeDetection45DegreeFilter>(_bmp, _ExBmp_CF_EdgeDetection45DegreeFilter);
+                        _bmp = ExtBitmapConvolution.ConvolutionFilter(_bmp, new EdgeDetection45DegreeFilter());
                     }
                     else if (m == "ExBitmap5.CF - EdgeDetectionTopLeftBottomRightFilter")
                     {
-                        EdgeDetectionTopLeftBottomRightFilter _ExBmp_CF_EdgeDetectionTopLeftBottomRightFilter = new EdgeDetectionTopLeftBottomRightFilter();
-                        _bmp = ExtBitmap5.ConvolutionFilter<EdgeDetectionTopLeftBottomRightFilter>(_bmp, _ExBmp_CF_EdgeDetectionTopLeftBottomRightFilter);
+                        _bmp = ExtBitmapConvolution.ConvolutionFilter(_bmp, new EdgeDetectionTopLeftBottomRightFilter());
                     }
 
                     // Median Filter Effect (All)
                     else if (m == "ExBitmap3 - MedianFilter3pt")
                     {
-                        _bmp = ExtBitmap3.MedianFilter(_bmp, 3);
+                        _bmp = ExtBitmapMedian.MedianFilter(_bmp, 3);
                     }
                     else if (m == "ExBitmap3 - MedianFilter5pt")
                     {
-                        _bmp = ExtBitmap3.MedianFilter(_bmp, 5);
+                        _bmp = ExtBitmapMedian.MedianFilter(_bmp, 5);
                     }
                     else if (m == "ExBitmap3 - MedianFilter7pt")
                     {
-                        _bmp = ExtBitmap3.MedianFilter(_bmp, 7);
+                        _bmp = ExtBitmapMedian.MedianFilter(_bmp, 7);
                     }
                     else if (m == "ExBitmap3 - MedianFilter9pt")
                     {
-                        _bmp = ExtBitmap3.MedianFilter(_bmp, 9);
+                        _bmp = ExtBitmapMedian.MedianFilter(_bmp, 9);
                     }
                     else if (m == "ExBitmap3 - MedianFilter11pt")
                     {
-                        _bmp = ExtBitmap3.MedianFilter(_bmp, 11);
+                        _bmp = ExtBitmapMedian.MedianFilter(_bmp, 11);
                     }
                     else if (m == "ExBitmap3 - MedianFilter13pt")
                     {
-                        _bmp = ExtBitmap3.MedianFilter(_bmp, 13);
+                        _bmp = ExtBitmapMedian.MedianFilter(_bmp, 13);
                     }
 
                     // Motion Blur Filter Effect (All)
                     else if (m == "ExBitmap17 - MotionBlur5x5")
                     {
-                        _bmp = ExtBitmap17.ImageBlurFilter(_bmp, ExtBitmap17.BlurType.MotionBlur5x5);
+                        _bmp = ExtBitmapBlur.ImageBlurFilter(_bmp, ExtBitmapBlur.BlurType.MotionBlur5x5);
                     }
                     else if (m == "ExBitmap17 - MotionBlur5x5At135Degrees")
                     {
-                        _bmp = ExtBitmap17.ImageBlurFilter(_bmp, ExtBitmap17.BlurType.MotionBlur5x5At135Degrees);
+                        _bmp = ExtBitmapBlur.ImageBlurFilter(_bmp, ExtBitmapBlur.BlurType.MotionBlur5x5At135Degrees);
                     }
                     else if (m == "ExBitmap17 - MotionBlur5x5At45Degrees")
                     {
-                        _bmp = ExtBitmap17.ImageBlurFilter(_bmp, ExtBitmap17.BlurType.MotionBlur5x5At45Degrees);
+                        _bmp = ExtBitmapBlur.ImageBlurFilter(_bmp, ExtBitmapBlur.BlurType.MotionBlur5x5At45Degrees);
                     }
                     else if (m == "ExBitmap17 - MotionBlur7x7")
                     {
-                        _bmp = ExtBitmap17.ImageBlurFilter(_bmp, ExtBitmap17.BlurType.MotionBlur7x7);
+                        _bmp = ExtBitmapBlur.ImageBlurFilter(_bmp, ExtBitmapBlur.BlurType.MotionBlur7x7);
                     }
                     else if (m == "ExBitmap17 - MotionBlur7x7At135Degrees")
                     {
-                        _bmp = ExtBitmap17.ImageBlurFilter(_bmp, ExtBitmap17.BlurType.MotionBlur7x7At135Degrees);
+                        _bmp = ExtBitmapBlur.ImageBlurFilter(_bmp, ExtBitmapBlur.BlurType.MotionBlur7x7At135Degrees);
                     }
                     else if (m == "ExBitmap17 - MotionBlur7x7At45Degrees")
                     {
-                        _bmp = ExtBitmap17.ImageBlurFilter(_bmp, ExtBitmap17.BlurType.MotionBlur7x7At45Degrees);
+                        _bmp = ExtBitmapBlur.ImageBlurFilter(_bmp, ExtBitmapBlur.BlurType.MotionBlur7x7At45Degrees);
                     }
                     else if (m == "ExBitmap17 - MotionBlur9x9")
                     {
-                        _bmp = ExtBitmap17.ImageBlurFilter(_bmp, ExtBitmap17.BlurType.MotionBlur9x9);
+                        _bmp = ExtBitmapBlur.ImageBlurFilter(_bmp, ExtBitmapBlur.BlurType.MotionBlur9x9);
                     }
                     else if (m == "ExBitmap17 - MotionBlur9x9At135Degrees")
                     {
-                        _bmp = ExtBitmap17.ImageBlurFilter(_bmp, ExtBitmap17.BlurType.MotionBlur9x9At135Degrees);
+                        _bmp = ExtBitmapBlur.ImageBlurFilter(_bmp, ExtBitmapBlur.BlurType.MotionBlur9x9At135Degrees);
                     }
                     else if (m == "ExBitmap17 - MotionBlur9x9At45Degrees")
                     {
-                        _bmp = ExtBitmap17.ImageBlurFilter(_bmp, ExtBitmap17.BlurType.MotionBlur9x9At45Degrees);
+                        _bmp = ExtBitmapBlur.ImageBlurFilter(_bmp, ExtBitmapBlur.BlurType.MotionBlur9x9At45Degrees);
                     }
                     else if (m == "ExBitmap17 - Mean3x3")
                     {
-                        _bmp = ExtBitmap17.ImageBlurFilter(_bmp, ExtBitmap17.BlurType.Mean3x3);
+                        _bmp = ExtBitmapBlur.ImageBlurFilter(_bmp, ExtBitmapBlur.BlurType.Mean3x3);
                     }
                     else if (m == "ExBitmap17 - Mean5x5")
                     {
-                        _bmp = ExtBitmap17.ImageBlurFilter(_bmp, ExtBitmap17.BlurType.Mean5x5);
+                        _bmp = ExtBitmapBlur.ImageBlurFilter(_bmp, ExtBitmapBlur.BlurType.Mean5x5);
                     }
                     else if (m == "ExBitmap17 - Mean7x7")
                     {
-                        _bmp = ExtBitmap17.ImageBlurFilter(_bmp, ExtBitmap17.BlurType.Mean7x7);
+                        _bmp = ExtBitmapBlur.ImageBlurFilter(_bmp, ExtBitmapBlur.BlurType.Mean7x7);
                     }
                     else if (m == "ExBitmap17 - Mean9x9")
                     {
-                        _bmp = ExtBitmap17.ImageBlurFilter(_bmp, ExtBitmap17.BlurType.Mean9x9);
+                        _bmp = ExtBitmapBlur.ImageBlurFilter(_bmp, ExtBitmapBlur.BlurType.Mean9x9);
                     }
 
                     // Laplacian Filter Effects (All)
                     else if (m == "ExBitmap14 - Laplacian3x3Filter LaplacianVersion1")
                     {
-                        _bmp = ExtBitmap14.Laplacian3x3Filter(_bmp, true);
+                        _bmp = ExtBitmapEdgeDetection.Laplacian3x3Filter(_bmp, true);
                     }
                     else if (m == "ExBitmap14 - Laplacian3x3OfGaussian3x3Filter")
                     {
-                        _bmp = ExtBitmap14.Laplacian3x3OfGaussian3x3Filter(_bmp);
+                        _bmp = ExtBitmapEdgeDetection.Laplacian3x3OfGaussian3x3Filter(_bmp);
                     }
                     else if (m == "ExBitmap14 - Laplacian3x3OfGaussian5x5Filter LaplacianOfGaussian5x5Version1")
                     {
-                        _bmp = ExtBitmap14.Laplacian3x3OfGaussian5x5Filter1(_bmp);
+                        _bmp = ExtBitmapEdgeDetection.Laplacian3x3OfGaussian5x5Filter1(_bmp);
                     }
                     else if (m == "ExBitmap14 - Laplacian3x3OfGaussian5x5Filter LaplacianOfGaussian5x5Version2")
                     {
-                        _bmp = ExtBitmap14.Laplacian3x3OfGaussian5x5Filter2(_bmp);
+                        _bmp = ExtBitmapEdgeDetection.Laplacian3x3OfGaussian5x5Filter2(_bmp);
                     }
                     else if (m == "ExBitmap14 - Laplacian3x3Filter LaplacianVersion2")
                     {
-                        _bmp = ExtBitmap14.Laplacian3x3Filter(_bmp, false);
+                        _bmp = ExtBitmapEdgeDetection.Laplacian3x3Filter(_bmp, false);
                     }
                     else if (m == "ExBitmap14 - Laplacian5x5Filter LaplacianVersion1")
                     {
-                        _bmp = ExtBitmap14.Laplacian5x5Filter(_bmp, true);
+                        _bmp = ExtBitmapEdgeDetection.Laplacian5x5Filter(_bmp, true);
                     }
                     else if (m == "ExBitmap14 - Laplacian5x5OfGaussian3x3Filter")
                     {
-                        _bmp = ExtBitmap14.Laplacian5x5OfGaussian3x3Filter(_bmp);
+                        _bmp = ExtBitmapEdgeDetection.Laplacian5x5OfGaussian3x3Filter(_bmp);
                     }
                     else if (m == "ExBitmap14 - Laplacian5x5OfGaussian5x5Filter LaplacianOfGaussian5x5Version1")
                     {
-                        _bmp = ExtBitmap14.Laplacian5x5OfGaussian5x5Filter1(_bmp);
+                        _bmp = ExtBitmapEdgeDetection.Laplacian5x5OfGaussian5x5Filter1(_bmp);
                     }
                     else if (m == "ExBitmap14 - Laplacian5x5OfGaussian5x5Filter LaplacianOfGaussian5x5Version2")
                     {
-                        _bmp = ExtBitmap14.Laplacian5x5OfGaussian5x5Filter2(_bmp);
+                        _bmp = ExtBitmapEdgeDetection.Laplacian5x5OfGaussian5x5Filter2(_bmp);
                     }
                     else if (m == "ExBitmap14 - Laplacian5x5Filter LaplacianVersion2")
                     {
-                        _bmp = ExtBitmap14.Laplacian5x5Filter(_bmp, false);
+                        _bmp = ExtBitmapEdgeDetection.Laplacian5x5Filter(_bmp, false);
                     }
                     else if (m == "ExBitmap14 - LaplacianOfGaussianFilter")
                     {
-                        _bmp = ExtBitmap14.LaplacianOfGaussianFilter(_bmp);
+                        _bmp = ExtBitmapEdgeDetection.LaplacianOfGaussianFilter(_bmp);
                     }
                     else if (m == "ExBitmap14 - Sobel3x3Filter SouthNorthEastWestVersion1")
                     {
-                        _bmp = ExtBitmap14.Sobel3x3Filter(_bmp, true);
+                        _bmp = ExtBitmapEdgeDetection.Sobel3x3Filter(_bmp, true);
                     }
                     else if (m == "ExBitmap14 - Sobel3x3Filter EastNorthEastSouthSouthWestWestNorthWestVersion1")
                     {
-                        _bmp = ExtBitmap14.Sobel3x3Filter(_bmp, false);
+                        _bmp = ExtBitmapEdgeDetection.Sobel3x3Filter(_bmp, false);
                     }
                     else if (m == "ExBitmap14 - KirschFilter SouthNorthEastWestVersion1")
                     {
-                        _bmp = ExtBitmap14.KirschFilter(_bmp, true);
+                        _bmp = ExtBitmapEdgeDetection.KirschFilter(_bmp, true);
                     }
                     else if (m == "ExBitmap14 - KirschFilter EastNorthEastSouthSouthWestWestNorthWestVersion1")
                     {
-                        _bmp = ExtBitmap14.KirschFilter(_bmp, false);
+                        _bmp = ExtBitmapEdgeDetection.KirschFilter(_bmp, false);
                     }
                     else if (m == "ExBitmap14 - PrewittFilter SouthNorthEastWestVersion1")
                     {
-                        _bmp = ExtBitmap14.PrewittFilter(_bmp, true);
+                        _bmp = ExtBitmapEdgeDetection.PrewittFilter(_bmp, true);
                     }
                     else if (m == "ExBitmap14 - PrewittFilter EastNorthEastSouthSouthWestWestNorthWestVersion1")
                     {
-                        _bmp = ExtBitmap14.PrewittFilter(_bmp, false);
+                        _bmp = ExtBitmapEdgeDetection.PrewittFilter(_bmp, false);
                     }
 
                     // Compass Edge Detection Filter Effect (All)
                     else if (m == "ExBitmap22 - CompassEdgeDetectionFilter Prewitt 3x3x4")
                     {
-                        _bmp = ExtBitmap22.CompassEdgeDetectionFilter(_bmp, ExtBitmap22.CompassEdgeDetectionType.Prewitt3x3x4);
+                        _bmp = ExtBitmapCompassEdgeDetection.CompassEdgeDetectionFilter(_bmp, ExtBitmapCompassEdgeDetection.CompassEdgeDetectionType.Prewitt3x3x4);
                     }
                     else if (m == "ExBitmap22 - CompassEdgeDetectionFilter Prewitt 3x3x8")
                     {
-                        _bmp = ExtBitmap22.CompassEdgeDetectionFilter(_bmp, ExtBitmap22.CompassEdgeDetectionType.Prewitt3x3x8);
+                        _bmp = ExtBitmapCompassEdgeDetection.CompassEdgeDetectionFilter(_bmp, ExtBitmapCompassEdgeDetection.CompassEdgeDetectionType.Prewitt3x3x8);
                     }
                     else if (m == "ExBitmap22 - CompassEdgeDetectionFilter Prewitt 5x5x4")
                     {
-                        _bmp = ExtBitmap22.CompassEdgeDetectionFilter(_bmp, ExtBitmap22.CompassEdgeDetectionType.Prewitt5x5x4);
+                        _bmp = ExtBitmapCompassEdgeDetection.CompassEdgeDetectionFilter(_bmp, ExtBitmapCompassEdgeDetection.CompassEdgeDetectionType.Prewitt5x5x4);
                     }
                     else if (m == "ExBitmap22 - CompassEdgeDetectionFilter Sobel 3x3x4")
                     {
-                        _bmp = ExtBitmap22.CompassEdgeDetectionFilter(_bmp, ExtBitmap22.CompassEdgeDetectionType.Sobel3x3x4);
+                        _bmp = ExtBitmapCompassEdgeDetection.CompassEdgeDetectionFilter(_bmp, ExtBitmapCompassEdgeDetection.CompassEdgeDetectionType.Sobel3x3x4);
                     }
                     else if (m == "ExBitmap22 - CompassEdgeDetectionFilter Sobel 3x3x8")
                     {
-                        _bmp = ExtBitmap22.CompassEdgeDetectionFilter(_bmp, ExtBitmap22.CompassEdgeDetectionType.Sobel3x3x8);
+                        _bmp = ExtBitmapCompassEdgeDetection.CompassEdgeDetectionFilter(_bmp, ExtBitmapCompassEdgeDetection.CompassEdgeDetectionType.Sobel3x3x8);
                     }
                     else if (m == "ExBitmap22 - CompassEdgeDetectionFilter Sobel 5x5x4")
                     {
-                        _bmp = ExtBitmap22.CompassEdgeDetectionFilter(_bmp, ExtBitmap22.CompassEdgeDetectionType.Sobel5x5x4);
+                        _bmp = ExtBitmapCompassEdgeDetection.CompassEdgeDetectionFilter(_bmp, ExtBitmapCompassEdgeDetection.CompassEdgeDetectionType.Sobel5x5x4);
                     }
                     else if (m == "ExBitmap22 - CompassEdgeDetectionFilter Scharr 3x3x4")
                     {
-                        _bmp = ExtBitmap22.CompassEdgeDetectionFilter(_bmp, ExtBitmap22.CompassEdgeDetectionType.Scharr3x3x4);
+                        _bmp = ExtBitmapCompassEdgeDetection.CompassEdgeDetectionFilter(_bmp, ExtBitmapCompassEdgeDetection.CompassEdgeDetectionType.Scharr3x3x4);
                     }
                     else if (m == "ExBitmap22 - CompassEdgeDetectionFilter Scharr 3x3x8")
                     {
-                        _bmp = ExtBitmap22.CompassEdgeDetectionFilter(_bmp, ExtBitmap22.CompassEdgeDetectionType.Scharr3x3x8);
+                        _bmp = ExtBitmapCompassEdgeDetection.CompassEdgeDetectionFilter(_bmp, ExtBitmapCompassEdgeDetection.CompassEdgeDetectionType.Scharr3x3x8);
                     }
                     else if (m == "ExBitmap22 - CompassEdgeDetectionFilter Scharr 5x5x4")
                     {
-                        _bmp = ExtBitmap22.CompassEdgeDetectionFilter(_bmp, ExtBitmap22.CompassEdgeDetectionType.Scharr5x5x4);
+                        _bmp = ExtBitmapCompassEdgeDetection.CompassEdgeDetectionFilter(_bmp, ExtBitmapCompassEdgeDetection.CompassEdgeDetectionType.Scharr5x5x4);
                     }
                     else if (m == "ExBitmap22 - CompassEdgeDetectionFilter Kirsch 3x3x4")
                     {
-                        _bmp = ExtBitmap22.CompassEdgeDetectionFilter(_bmp, ExtBitmap22.CompassEdgeDetectionType.Kirsch3x3x4);
+                        _bmp = ExtBitmapCompassEdgeDetection.CompassEdgeDetectionFilter(_bmp, ExtBitmapCompassEdgeDetection.CompassEdgeDetectionType.Kirsch3x3x4);
                     }
                     else if (m == "ExBitmap22 - CompassEdgeDetectionFilter Kirsch 3x3x8")
                     {
-                        _bmp = ExtBitmap22.CompassEdgeDetectionFilter(_bmp, ExtBitmap22.CompassEdgeDetectionType.Kirsch3x3x8);
+                        _bmp = ExtBitmapCompassEdgeDetection.CompassEdgeDetectionFilter(_bmp, ExtBitmapCompassEdgeDetection.CompassEdgeDetectionType.Kirsch3x3x8);
                     }
                     else if (m == "ExBitmap22 - CompassEdgeDetectionFilter Isotropic 3x3x4")
                     {
-                        _bmp = ExtBitmap22.CompassEdgeDetectionFilter(_bmp, ExtBitmap22.CompassEdgeDetectionType.Isotropic3x3x4);
+                        _bmp = ExtBitmapCompassEdgeDetection.CompassEdgeDetectionFilter(_bmp, ExtBitmapCompassEdgeDetection.CompassEdgeDetectionType.Isotropic3x3x4);
                     }
                     else if (m == "ExBitmap22 - CompassEdgeDetectionFilter Isotropic 3x3x8")
                     {
-                        _bmp = ExtBitmap22.CompassEdgeDetectionFilter(_bmp, ExtBitmap22.CompassEdgeDetectionType.Isotropic3x3x8);
+                        _bmp = ExtBitmapCompassEdgeDetection.CompassEdgeDetectionFilter(_bmp, ExtBitmapCompassEdgeDetection.CompassEdgeDetectionType.Isotropic3x3x8);
                     }
 
                     #endregion

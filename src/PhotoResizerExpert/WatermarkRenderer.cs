@@ -19,13 +19,13 @@ namespace PhotoResizerExpert
             using (Graphics graphic = Graphics.FromImage(bitmap))
             using (ImageAttributes attributes = new ImageAttributes())
             {
-                int x = main_img.Width * size / 100;
-                int y = mark.Height * x / mark.Width;
-                int p1 = position % 3 * (main_img.Width - x) / 2 + xoffset;
-                int p2 = position / 3 * (main_img.Height - y) / 2 + yoffset;
+                int width = main_img.Width * size / 100;
+                int height = mark.Height * width / mark.Width;
+                int left = position % 3 * (main_img.Width - width) / 2 + xoffset;
+                int top = position / 3 * (main_img.Height - height) / 2 + yoffset;
                 attributes.SetColorMatrix(new ColorMatrix { Matrix33 = opacity / 100f });
                 graphic.DrawImage(main_img, new Rectangle(0, 0, main_img.Width, main_img.Height));
-                graphic.DrawImage(mark, new Rectangle(p1, p2, x, y), 0, 0, mark.Width, mark.Height, GraphicsUnit.Pixel, attributes);
+                graphic.DrawImage(mark, new Rectangle(left, top, width, height), 0, 0, mark.Width, mark.Height, GraphicsUnit.Pixel, attributes);
             }
             return bitmap;
         }

@@ -44,11 +44,11 @@ namespace PhotoResizerExpert.Tests
         [Fact]
         public void ConvolutionSumsWeightsTimesFactorPlusBiasClamped()
         {
-            Bitmap result = ExtBitmap5.ConvolutionFilter(Image(2, 1, Color.FromArgb(20, 40, 60), Color.FromArgb(100, 0, 250)), new TestFilter());
+            Bitmap result = ExtBitmapConvolution.ConvolutionFilter(Image(2, 1, Color.FromArgb(20, 40, 60), Color.FromArgb(100, 0, 250)), new TestFilter());
             // (left + 2 * self) * 0.5 + 10; blue gives 290 and is clamped.
             Assert.Equal(Color.FromArgb(120, 30, 255), result.GetPixel(1, 0));
             // Motion blur's factor is one over its weights, so a plain image keeps its colour.
-            Assert.Equal(Color.FromArgb(180, 90, 30), ExtBitmap5.ConvolutionFilter(Image(9, 9, Color.FromArgb(180, 90, 30)), new MotionBlurFilter()).GetPixel(4, 4));
+            Assert.Equal(Color.FromArgb(180, 90, 30), ExtBitmapConvolution.ConvolutionFilter(Image(9, 9, Color.FromArgb(180, 90, 30)), new MotionBlurFilter()).GetPixel(4, 4));
         }
 
         [Fact]
@@ -73,7 +73,7 @@ namespace PhotoResizerExpert.Tests
             Bitmap bmp = new Bitmap(3, 3);
             for (int i = 0; i < 9; i++)
                 bmp.SetPixel(i % 3, i / 3, Color.FromArgb(i * i, 0, 0));
-            Assert.Equal(16, ExtBitmap3.MedianFilter(bmp, 3).GetPixel(1, 1).R);
+            Assert.Equal(16, ExtBitmapMedian.MedianFilter(bmp, 3).GetPixel(1, 1).R);
         }
 
         [Fact]

@@ -8,24 +8,18 @@ namespace PhotoResizerExpert.pelrozo.com {
   public static class GaussianCalculator {
     
     /// <summary>
-    /// Calculates the guassian matrix.
+    /// Calculates the gaussian matrix.
     /// </summary>
-    public static double[,] Calculate(int lenght, double weight) {
+    public static double[,] Calculate(int length, double weight) {
       // The length should be odd so the centre lands on an integer offset; an even length leaves
       // the last row and column at zero, because offsets only reach length/2 - 1 from index 0.
-      double[,] kernel;
-      kernel = new double[lenght, lenght];
-      double kernelSum;
-      kernelSum = 0;
-      int foff;
-      foff = ((int)((lenght / 2)));
-      double distance;
-      distance = 0;
+      double[,] kernel = new double[length, length];
+      double kernelSum = 0;
+      int foff = length / 2;
+      double distance = 0;
       // standard normal distribution multiplying constant
-      double constant;
-      // The constant is 1/(2πσ²), where the number is 2π.
-      constant = (1 / (6.283185307179586 
-                  * Math.Pow(weight, 2)));
+      // The constant is 1/(2πσ²).
+      double constant = 1 / (2 * Math.PI * Math.Pow(weight, 2));
       for (int fy = -foff; (fy <= foff); fy++) {
         for (int fx = -foff; (fx <= foff); fx++) {
           distance = (((fx * fx) 
@@ -38,8 +32,8 @@ namespace PhotoResizerExpert.pelrozo.com {
       }
       // Dividing by the total makes the weights sum to 1, so filtering keeps overall brightness;
       // this also makes the constant above cancel out.
-      for (int y = 0; (y < lenght); y++) {
-        for (int x = 0; (x < lenght); x++) {
+      for (int y = 0; (y < length); y++) {
+        for (int x = 0; (x < length); x++) {
           kernel[y, x] = (kernel[y, x] * (1 / kernelSum));
         }
       }

@@ -2,7 +2,7 @@ using System.Drawing;
 
 namespace PhotoResizerExpert
 {
-    public static class ExtBitmap5
+    public static class ExtBitmapConvolution
     {
         /// <summary>
         /// A new bitmap: each channel is the sum of its neighbours times filter.FilterMatrix,

@@ -2,7 +2,7 @@ using System.Drawing;
 
 namespace PhotoResizerExpert
 {
-    public static class ExtBitmap17
+    public static class ExtBitmapBlur
     {
         /// <summary>
         /// Mean: the average of the square. MotionBlur: the average along both diagonals, At45Degrees

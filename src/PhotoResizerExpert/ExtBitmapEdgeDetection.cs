@@ -3,7 +3,7 @@ using PhotoResizerExpert.pelrozo.com;
 
 namespace PhotoResizerExpert
 {
-    public static class ExtBitmap14
+    public static class ExtBitmapEdgeDetection
     {
         private static readonly double[,] laplacian3x3Version1 = { { -1, -1, -1 }, { -1, 8, -1 }, { -1, -1, -1 } };
         private static readonly double[,] laplacian3x3Version2 = { { 0, -1, 0 }, { -1, 4, -1 }, { 0, -1, 0 } };
@@ -71,17 +71,17 @@ namespace PhotoResizerExpert
         /// </summary>
         public static Bitmap Sobel3x3Filter(Bitmap sourceBitmap, bool southNorthEastWest)
         {
-            return Gradient(sourceBitmap, ExtBitmap22.Sobel3x3, southNorthEastWest);
+            return Gradient(sourceBitmap, ExtBitmapCompassEdgeDetection.Sobel3x3, southNorthEastWest);
         }
 
         public static Bitmap PrewittFilter(Bitmap sourceBitmap, bool southNorthEastWest)
         {
-            return Gradient(sourceBitmap, ExtBitmap22.Prewitt3x3, southNorthEastWest);
+            return Gradient(sourceBitmap, ExtBitmapCompassEdgeDetection.Prewitt3x3, southNorthEastWest);
         }
 
         public static Bitmap KirschFilter(Bitmap sourceBitmap, bool southNorthEastWest)
         {
-            return Gradient(sourceBitmap, ExtBitmap22.Kirsch3x3, southNorthEastWest);
+            return Gradient(sourceBitmap, ExtBitmapCompassEdgeDetection.Kirsch3x3, southNorthEastWest);
         }
 
         private static Bitmap LaplacianOfBlur(Bitmap sourceBitmap, double[,] gaussian, double[,] laplacian)

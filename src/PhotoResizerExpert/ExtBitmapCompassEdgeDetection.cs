@@ -4,7 +4,7 @@ using System.Drawing;
 
 namespace PhotoResizerExpert
 {
-    public static class ExtBitmap22
+    public static class ExtBitmapCompassEdgeDetection
     {
         /// <summary>
         /// Kernel family, kernel size, and the number of directions: 4 turns the kernel by 90

@@ -3,7 +3,7 @@ using System.Drawing;
 
 namespace PhotoResizerExpert
 {
-    public static class ExtBitmap3
+    public static class ExtBitmapMedian
     {
         /// <summary>
         /// A new bitmap: each channel becomes the median of its size x size neighbourhood (edge
