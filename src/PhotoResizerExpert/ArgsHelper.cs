@@ -80,16 +80,16 @@ namespace PhotoResizerExpert
                         else if (arrArgs[i].ToLower().StartsWith(@"/size" )||
                                     arrArgs[i].ToLower().StartsWith(@"-size"))
                         {
-                            ShellUtilities.StatusMessage = ArgsHelper.GetParameter(arrArgs[i]);
+                            ShellUtilities.ProfileName = ArgsHelper.GetParameter(arrArgs[i]);
                             // "original" in any case picks profile entry 1; any other name is
                             // loaded as a saved profile.
-                            if (ShellUtilities.StatusMessage.ToLower() == "original")
+                            if (ShellUtilities.ProfileName.ToLower() == "original")
                             {
                                 frmMain.Instance.cmbProfile.SelectedIndex = 1;
                             }
                             else
                             {
-                                Profile.ReadProfile(ShellUtilities.StatusMessage);
+                                Profile.ReadProfile(ShellUtilities.ProfileName);
                                 frmMain.Instance.ShowProfile();
                             }
                         }
@@ -249,26 +249,26 @@ namespace PhotoResizerExpert
          {
              var commandLineChars =
                  commandLine.ToCharArray();
-             var isInQuotes = false;
-             var isInQuotes2 = false;
+             var isInDoubleQuotes = false;
+             var isInSingleQuotes = false;
 
              for (int i = 0; i < commandLineChars.Length; i++)
              {
-                 if (commandLineChars[i] == '"' && !isInQuotes2)
+                 if (commandLineChars[i] == '"' && !isInSingleQuotes)
                  {
-                     isInQuotes = !isInQuotes;
+                     isInDoubleQuotes = !isInDoubleQuotes;
                      // Each quote or separating space becomes '\n' so one Split at the end cuts on
                      // all of them; a character already replaced is not tested again as a space.
                      commandLineChars[i] = '\n';
                  }
-                 if (commandLineChars[i] == '\'' && !isInQuotes)
+                 if (commandLineChars[i] == '\'' && !isInDoubleQuotes)
                  {
-                     isInQuotes2 = !isInQuotes2;
+                     isInSingleQuotes = !isInSingleQuotes;
                      commandLineChars[i] = '\n';
                  }
                  if (commandLineChars[i] == ' ')
                  {
-                     if (!isInQuotes && !isInQuotes2)
+                     if (!isInDoubleQuotes && !isInSingleQuotes)
                          commandLineChars[i] = '\n';
                  }
              }

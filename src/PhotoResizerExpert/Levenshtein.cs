@@ -13,12 +13,12 @@ namespace PhotoResizerExpert {
     // one string to the other, as a percentage of the longer string's length. 
     // This is a mathematical value which does not 
     // necessarily reflect the similarity of the strings as a human would percieve it.
-    public int ComputeSimilarityRows(string sRow, string sCol) {
+    public int ComputeDistancePercentRows(string sRow, string sCol) {
       // Keeps only two columns of the distance table and swaps them after each character of sCol,
       // so memory grows with sRow's length alone.
       int RowLen = sRow.Length;
       int ColLen = sCol.Length;
-      float Similarity;
+      float DistancePercent;
       
       // check for the allowable string lengths it must be less than 2^31 because
       // we need to store the substring lengths in a 32bit interger.
@@ -74,9 +74,9 @@ namespace PhotoResizerExpert {
       int maxLen = Math.Max(RowLen, ColLen);
       // Integer division truncates before the float assignment; distance 1 over a maximum length
       // of 3 gives 33, not 33.3.
-      Similarity = (((100 * CurCol[RowLen]) 
+      DistancePercent = (((100 * CurCol[RowLen]) 
                   / maxLen));
-      return ((int)(Similarity));
+      return ((int)(DistancePercent));
     }
     
     // Calculates the mathematical Levenshtein Distance(LD) between two strings, 
@@ -84,14 +84,14 @@ namespace PhotoResizerExpert {
     // one string to the other, as a percentage of the longer string's length. 
     // This is a mathematical value which does not 
     // necessarily reflect the similarity of the strings as a human would percieve it.
-    public int ComputeSimilarityMatrix(string sNew, string sOld) {
-      // Gives the same percentage as ComputeSimilarityRows but keeps the full table, using memory
-      // proportional to the product of both lengths.
+    public int ComputeDistancePercentMatrix(string sNew, string sOld) {
+      // Gives the same percentage as ComputeDistancePercentRows but keeps the full table, using
+      // memory proportional to the product of both lengths.
       int i;
       int j;
       int cost;
       int[,] d;
-      int nTemp;
+      int maxLen;
       int sizeNew = sNew.Length;
       int sizeOld = sOld.Length;
       
@@ -133,9 +133,9 @@ namespace PhotoResizerExpert {
         }
       }
       Console.WriteLine(("Distance value: " + d[sizeNew, sizeOld]));
-      nTemp = Math.Max(sizeNew, sizeOld);
+      maxLen = Math.Max(sizeNew, sizeOld);
       return ((int)((((100 * d[sizeNew, sizeOld]) 
-                  / nTemp))));
+                  / maxLen))));
     }
     
     // gets minimum of three values

@@ -538,8 +538,7 @@ namespace PhotoResizerExpert
             {
                 // Expects exactly "RRR,GGG,BBB". A shorter line makes Substring throw. A channel
                 // above 255 makes FromArgb throw.
-                System.Drawing.Color val = System.Drawing.Color.FromArgb(int.Parse(line.Substring(0, 3)), int.Parse(line.Substring(4, 3)), int.Parse(line.Substring(8, 3)));
-                return val;
+                return System.Drawing.Color.FromArgb(int.Parse(line.Substring(0, 3)), int.Parse(line.Substring(4, 3)), int.Parse(line.Substring(8, 3)));
             }
 
             if (aType == typeof(float))
@@ -574,8 +573,7 @@ namespace PhotoResizerExpert
 
                 // If the family is not installed, GDI+ substitutes a default font rather than
                 // failing.
-                System.Drawing.Font val = new System.Drawing.Font(fontFamily, size, fontstyle);
-                return val;
+                return new System.Drawing.Font(fontFamily, size, fontstyle);
             }
             return null;
         }

@@ -13,9 +13,9 @@ namespace App.Helpers {
     }
     
     /// <summary>
-    /// Gets the number of files present in the package
+    /// Gets the count stored in the help column
     /// </summary>
-    private static int GetFileCount(string helpColumn) {
+    private static int GetStoredCount(string helpColumn) {
       // Returns -1 when the text is empty, either marker is missing, or the text between them is
       // not an integer; callers treat -1 as "no count stored yet".
       try {
@@ -44,9 +44,9 @@ namespace App.Helpers {
     }
     
     /// <summary>
-    /// Modifies the number of files contained in the package
+    /// Stores the count in the help column
     /// </summary>
-    private static string SetFileCount(int count, string helpColumn) {
+    private static string SetStoredCount(int count, string helpColumn) {
       // Replaces only the digits between the markers and keeps the rest of the text; when the
       // markers are absent a new marked block is appended instead.
       try {
@@ -97,7 +97,7 @@ namespace App.Helpers {
         int similarity;
         levenshtein = new PhotoResizerExpert.Levenshtein();
         // fuzzy match
-        similarity = (100 - levenshtein.ComputeSimilarityRows(first, second));
+        similarity = (100 - levenshtein.ComputeDistancePercentRows(first, second));
         // The lower bound is exclusive and the upper bound inclusive; for example, with bounds 80
         // and 100, a similarity of 80 fails and 81 passes.
         if (((similarity > minSimilarity) 
@@ -122,14 +122,14 @@ namespace App.Helpers {
         int similarity;
         levenshtein = new PhotoResizerExpert.Levenshtein();
         // fuzzy match
-        similarity = (100 - levenshtein.ComputeSimilarityRows(first, second));
+        similarity = (100 - levenshtein.ComputeDistancePercentRows(first, second));
         if ((similarity >= 90)) {
-          int fileCount;
+          int storedCount;
           string newHelpColumn;
-          fileCount = GetFileCount(helpColumn);
-          if ((fileCount == -1)) {
+          storedCount = GetStoredCount(helpColumn);
+          if ((storedCount == -1)) {
             // With no usable stored count, the similarity itself becomes the first stored value.
-            newHelpColumn = SetFileCount(similarity, helpColumn);
+            newHelpColumn = SetStoredCount(similarity, helpColumn);
             PhotoResizerExpert.FuzzyMatchResult result;
             result = new PhotoResizerExpert.FuzzyMatchResult();
             result.IsFuzzy = true;
@@ -138,8 +138,8 @@ namespace App.Helpers {
           }
           // A stored count equal to or above the new similarity yields no match, so repeated calls
           // never lower the stored best.
-          if ((fileCount < similarity)) {
-            newHelpColumn = SetFileCount(similarity, helpColumn);
+          if ((storedCount < similarity)) {
+            newHelpColumn = SetStoredCount(similarity, helpColumn);
             PhotoResizerExpert.FuzzyMatchResult result;
             result = new PhotoResizerExpert.FuzzyMatchResult();
             result.IsFuzzy = true;

@@ -22,121 +22,103 @@ namespace App.Helpers
 			// Width over height, so a 400x200 image gives 2.0; missing widths are height*ratio and
 			// missing heights are width/ratio.
 			float aspectRatio = (float)image.Width / (float)image.Height;
-			bool overrideRatio = useCustomRatio;
-			if (overrideRatio)
+			if (useCustomRatio)
 			{
 				aspectRatio = customRatio;
 				// A forced ratio turns off uniform scaling, so in percent mode the two sides are
 				// scaled independently.
 				keepAspectRatio = false;
 			}
-			bool inPixels = unitPixels;
-			if (inPixels)
+			if (unitPixels)
 			{
-				bool applyCustomRatio = useCustomRatio;
-				if (applyCustomRatio)
+				if (useCustomRatio)
 				{
 					aspectRatio = customRatio;
 				}
-				bool bothGiven = targetWidth > 0f && targetHeight > 0f;
-				if (bothGiven)
+				if (targetWidth > 0f && targetHeight > 0f)
 				{
 					// When both sides are given, the ratio is ignored entirely and the image may
 					// be stretched.
 					return ImageResizer.CreateResizedBitmap(image, (int)targetWidth, (int)targetHeight);
 				}
-				bool widthMissing = targetWidth <= 0f;
-				if (widthMissing)
+				if (targetWidth <= 0f)
 				{
 					int scaledWidth = (int)System.Math.Round(targetHeight * aspectRatio);
 					return ImageResizer.CreateResizedBitmap(image, scaledWidth, (int)targetHeight);
 				}
-				bool heightMissing = targetHeight <= 0f;
-				if (heightMissing)
+				if (targetHeight <= 0f)
 				{
 					// With ratio 2.0 and width 300, the height is 150; the derived side is rounded,
 					// so 1200x800 at width 400 gives 267.
-					int scaledHeight = (int)System.Math.Round((float)targetWidth / aspectRatio);
+					int scaledHeight = (int)System.Math.Round(targetWidth / aspectRatio);
 					return ImageResizer.CreateResizedBitmap(image, (int)targetWidth, scaledHeight);
 				}
 			}
 			else
 			{
-				bool inPercent = unitPercent;
-				if (inPercent)
+				if (unitPercent)
 				{
-					bool applyCustomRatio = useCustomRatio;
-					if (applyCustomRatio)
+					if (useCustomRatio)
 					{
 						aspectRatio = customRatio;
 						keepAspectRatio = false;
 					}
-					bool uniformScale = keepAspectRatio;
-					if (uniformScale)
+					if (keepAspectRatio)
 					{
 						// Uniform percent uses one value for both axes, with width taking
 						// precedence. If neither is above zero, execution falls through and the
 						// original image is returned.
-						bool widthGiven = targetWidth > 0f;
-						if (widthGiven)
+						if (targetWidth > 0f)
 						{
-							return ImageResizer.ScaleByPercent(image, (float)targetWidth, (float)targetWidth);
+							return ImageResizer.ScaleByPercent(image, targetWidth, targetWidth);
 						}
-						bool heightGiven = targetHeight > 0f;
-						if (heightGiven)
+						if (targetHeight > 0f)
 						{
-							return ImageResizer.ScaleByPercent(image, (float)targetHeight, (float)targetHeight);
+							return ImageResizer.ScaleByPercent(image, targetHeight, targetHeight);
 						}
 					}
 					else
 					{
-						bool customRatioSet = useCustomRatio;
-						if (customRatioSet)
+						if (useCustomRatio)
 						{
-							bool widthZero = targetWidth == 0f;
-							if (widthZero)
+							if (targetWidth == 0f)
 							{
 								// The missing side follows the ratio in pixels and is passed on as a
 								// percent of its own axis: with height 50% and ratio 1.5, a 1200x800
 								// image gives 600x400.
-								return ImageResizer.ScaleByPercent(image, (float)targetHeight * customRatio * image.Height / image.Width, (float)targetHeight);
+								return ImageResizer.ScaleByPercent(image, targetHeight * customRatio * image.Height / image.Width, targetHeight);
 							}
 							// If neither side is exactly zero, nothing is returned here and the
 							// original image comes back at the end.
-							bool heightZero = targetHeight == 0f;
-							if (heightZero)
+							if (targetHeight == 0f)
 							{
-								return ImageResizer.ScaleByPercent(image, (float)targetWidth, targetWidth * image.Width / (customRatio * image.Height));
+								return ImageResizer.ScaleByPercent(image, targetWidth, targetWidth * image.Width / (customRatio * image.Height));
 							}
 						}
 						else
 						{
-							return ImageResizer.ScaleByPercent(image, (float)targetWidth, (float)targetHeight);
+							return ImageResizer.ScaleByPercent(image, targetWidth, targetHeight);
 						}
 					}
 				}
 				else
 				{
-					bool inInches = unitInches;
-					if (inInches)
+					if (unitInches)
 					{
 						// Inches times DPI gives pixels; 2 in at 96 DPI is 192 px. Each axis uses
 						// its own resolution, which can differ.
-						float pixelHeight = (float)targetHeight * image.VerticalResolution;
+						float pixelHeight = targetHeight * image.VerticalResolution;
 						float pixelWidth = targetWidth * image.HorizontalResolution;
-						bool bothGiven = targetWidth > 0f && targetHeight > 0f;
-						if (bothGiven)
+						if (targetWidth > 0f && targetHeight > 0f)
 						{
 							return ImageResizer.CreateResizedBitmap(image, (int)pixelWidth, (int)pixelHeight);
 						}
-						bool widthMissing = targetWidth <= 0f;
-						if (widthMissing)
+						if (targetWidth <= 0f)
 						{
 							int scaledWidth = (int)(pixelHeight * aspectRatio);
 							return ImageResizer.CreateResizedBitmap(image, scaledWidth, (int)pixelHeight);
 						}
-						bool heightMissing = targetHeight <= 0f;
-						if (heightMissing)
+						if (targetHeight <= 0f)
 						{
 							int scaledHeight = (int)(pixelWidth / aspectRatio);
 							return ImageResizer.CreateResizedBitmap(image, (int)pixelWidth, scaledHeight);
@@ -144,26 +126,22 @@ namespace App.Helpers
 					}
 					else
 					{
-						bool inCentimeters = unitCentimeters;
-						if (inCentimeters)
+						if (unitCentimeters)
 						{
 							// 0.39370078 is inches per centimetre, so 10 cm at 96 DPI is about
 							// 377.95, truncated to 377 px.
-							float pixelHeight = 0.39370078f * ((float)targetHeight * image.VerticalResolution);
+							float pixelHeight = 0.39370078f * (targetHeight * image.VerticalResolution);
 							float pixelWidth = 0.39370078f * (targetWidth * image.HorizontalResolution);
-							bool bothGiven = targetWidth > 0f && targetHeight > 0f;
-							if (bothGiven)
+							if (targetWidth > 0f && targetHeight > 0f)
 							{
 								return ImageResizer.CreateResizedBitmap(image, (int)pixelWidth, (int)pixelHeight);
 							}
-							bool widthMissing = targetWidth <= 0f;
-							if (widthMissing)
+							if (targetWidth <= 0f)
 							{
 								int scaledWidth = (int)(pixelHeight * aspectRatio);
 								return ImageResizer.CreateResizedBitmap(image, scaledWidth, (int)pixelHeight);
 							}
-							bool heightMissing = targetHeight <= 0f;
-							if (heightMissing)
+							if (targetHeight <= 0f)
 							{
 								int scaledHeight = (int)(pixelWidth / aspectRatio);
 								return ImageResizer.CreateResizedBitmap(image, (int)pixelWidth, scaledHeight);
@@ -171,28 +149,24 @@ namespace App.Helpers
 						}
 						else
 						{
-							bool inMillimeters = unitMillimeters;
-							if (inMillimeters)
+							if (unitMillimeters)
 							{
-								float pixelHeight = 0.39370078f * ((float)targetHeight * image.VerticalResolution);
+								float pixelHeight = 0.39370078f * (targetHeight * image.VerticalResolution);
 								float pixelWidth = 0.39370078f * (targetWidth * image.HorizontalResolution);
 								// A millimetre is a tenth of the centimetre figure, as
 								// MillimetersToPixels gives (0.03937008 inches per millimetre).
 								pixelHeight /= 10f;
 								pixelWidth /= 10f;
-								bool bothGiven = targetWidth > 0f && targetHeight > 0f;
-								if (bothGiven)
+								if (targetWidth > 0f && targetHeight > 0f)
 								{
 									return ImageResizer.CreateResizedBitmap(image, (int)pixelWidth, (int)pixelHeight);
 								}
-								bool widthMissing = targetWidth <= 0f;
-								if (widthMissing)
+								if (targetWidth <= 0f)
 								{
 									int scaledWidth = (int)(pixelHeight * aspectRatio);
 									return ImageResizer.CreateResizedBitmap(image, scaledWidth, (int)pixelHeight);
 								}
-								bool heightMissing = targetHeight <= 0f;
-								if (heightMissing)
+								if (targetHeight <= 0f)
 								{
 									int scaledHeight = (int)(pixelWidth / aspectRatio);
 									return ImageResizer.CreateResizedBitmap(image, (int)pixelWidth, scaledHeight);
@@ -200,25 +174,21 @@ namespace App.Helpers
 							}
 							else
 							{
-								bool inPoints = unitPoints;
-								if (inPoints)
+								if (unitPoints)
 								{
 									// There are 72 points per inch, so 72 pt at 96 DPI is 96 px.
-									float pixelHeight = targetHeight * (float)image.VerticalResolution / 72f;
-									float pixelWidth = targetWidth * (float)image.HorizontalResolution / 72f;
-									bool bothGiven = targetWidth > 0f && targetHeight > 0f;
-									if (bothGiven)
+									float pixelHeight = targetHeight * image.VerticalResolution / 72f;
+									float pixelWidth = targetWidth * image.HorizontalResolution / 72f;
+									if (targetWidth > 0f && targetHeight > 0f)
 									{
 										return ImageResizer.CreateResizedBitmap(image, (int)pixelWidth, (int)pixelHeight);
 									}
-									bool widthMissing = targetWidth <= 0f;
-									if (widthMissing)
+									if (targetWidth <= 0f)
 									{
 										int scaledWidth = (int)(pixelHeight * aspectRatio);
 										return ImageResizer.CreateResizedBitmap(image, scaledWidth, (int)pixelHeight);
 									}
-									bool heightMissing = targetHeight <= 0f;
-									if (heightMissing)
+									if (targetHeight <= 0f)
 									{
 										int scaledHeight = (int)(pixelWidth / aspectRatio);
 										return ImageResizer.CreateResizedBitmap(image, (int)pixelWidth, scaledHeight);
@@ -284,16 +254,14 @@ namespace App.Helpers
 			{
 				size = (float)image.Height;
 			}
-			float hundred = 100f;
 			// 150 px of a 600 px width is 25%.
-			return value * hundred / size;
+			return value * 100f / size;
 		}
 
 		public static float PixelsToInches(System.Drawing.Bitmap image, bool isWidth, int pixels)
 		{
-			bool horizontal = isWidth;
 			float result;
-			if (horizontal)
+			if (isWidth)
 			{
 				result = (float)pixels / image.HorizontalResolution;
 			}
@@ -306,9 +274,8 @@ namespace App.Helpers
 
 		public static float PixelsToCentimeters(System.Drawing.Bitmap image, bool isWidth, int pixels)
 		{
-			bool horizontal = isWidth;
 			float result;
-			if (horizontal)
+			if (isWidth)
 			{
 				// Pixels divided by pixels per cm; 96 DPI gives about 37.8 px/cm, so 378 px is
 				// about 10 cm.
@@ -323,9 +290,8 @@ namespace App.Helpers
 
 		public static float PixelsToMillimeters(System.Drawing.Bitmap image, bool isWidth, int pixels)
 		{
-			bool horizontal = isWidth;
 			float result;
-			if (horizontal)
+			if (isWidth)
 			{
 				// This is the centimetre result times 10, the inverse of MillimetersToPixels.
 				result = 10f * (float)pixels / (image.HorizontalResolution * 0.39370078f);
@@ -339,9 +305,8 @@ namespace App.Helpers
 
 		public static float PixelsToPoints(System.Drawing.Bitmap image, bool isWidth, int pixels)
 		{
-			bool horizontal = isWidth;
 			float result;
-			if (horizontal)
+			if (isWidth)
 			{
 				result = 72f * (float)pixels / image.HorizontalResolution;
 			}
@@ -363,17 +328,15 @@ namespace App.Helpers
 			{
 				size = (float)image.Height;
 			}
-			float hundred = 100f;
 			// The result is truncated toward zero, so round trips through PixelsToPercent can lose
 			// a pixel.
-			return (int)(value * size / hundred);
+			return (int)(value * size / 100f);
 		}
 
 		public static int InchesToPixels(System.Drawing.Bitmap image, bool isWidth, float value)
 		{
-			bool horizontal = isWidth;
 			int result;
-			if (horizontal)
+			if (isWidth)
 			{
 				result = (int)(value * image.HorizontalResolution);
 			}
@@ -386,9 +349,8 @@ namespace App.Helpers
 
 		public static int CentimetersToPixels(System.Drawing.Bitmap image, bool isWidth, float value)
 		{
-			bool horizontal = isWidth;
 			int result;
-			if (horizontal)
+			if (isWidth)
 			{
 				result = (int)(value * (0.39370078f * image.HorizontalResolution));
 			}
@@ -401,9 +363,8 @@ namespace App.Helpers
 
 		public static int MillimetersToPixels(System.Drawing.Bitmap image, bool isWidth, float value)
 		{
-			bool horizontal = isWidth;
 			int result;
-			if (horizontal)
+			if (isWidth)
 			{
 				// 0.03937008 is inches per millimetre; 25.4 mm at 96 DPI gives about 96 px.
 				result = (int)(value * (0.03937008f * image.HorizontalResolution));
@@ -417,9 +378,8 @@ namespace App.Helpers
 
 		public static int PointsToPixels(System.Drawing.Bitmap image, bool isWidth, float value)
 		{
-			bool horizontal = isWidth;
 			int result;
-			if (horizontal)
+			if (isWidth)
 			{
 				result = (int)(value * image.HorizontalResolution / 72f);
 			}

@@ -58,41 +58,41 @@ namespace App.Helpers
 
 
 
-        public static string NamePrefix = (StringTable.GetString(16432));
+        public static string NamePrefix = StringTable.GetString(16432);
 
-        public static string NameSuffix = (StringTable.GetString(55458));
+        public static string NameSuffix = StringTable.GetString(55458);
 
-        public static string FullName = NamePrefix + (StringTable.GetString(55465)) + NameSuffix;
-        public static string FullNameWithTag = FullName + (StringTable.GetString(55470));
-        public static string DefaultLabel = (StringTable.GetString(7244));
-        public static string AppLabel = (StringTable.GetString(55505));
+        public static string FullName = NamePrefix + StringTable.GetString(55465) + NameSuffix;
+        public static string FullNameWithTag = FullName + StringTable.GetString(55470);
+        public static string DefaultLabel = StringTable.GetString(7244);
+        public static string AppLabel = StringTable.GetString(55505);
 
-        public static string DefaultFolder = (StringTable.GetString(55637));
+        public static string DefaultFolder = StringTable.GetString(55637);
 
-        public static string ConfigFileName = (StringTable.GetString(55750));
-        public static string CacheFolder = (StringTable.GetString(55853));
+        public static string ConfigFileName = StringTable.GetString(55750);
+        public static string CacheFolder = StringTable.GetString(55853);
 
-        public static string TempPrefix = (StringTable.GetString(55983));
-        public static string LogFileName = (StringTable.GetString(56102));
-        public static string UserAgent = (StringTable.GetString(12042));
+        public static string TempPrefix = StringTable.GetString(55983);
+        public static string LogFileName = StringTable.GetString(56102);
+        public static string UserAgent = StringTable.GetString(12042);
 
         public static DataTable ResultTable = new DataTable(StringTable.GetString(56258));
 
         public static bool IsLoggingEnabled = true;
 
-        public static string SupportedExtensions = (StringTable.GetString(56269));
+        public static string SupportedExtensions = StringTable.GetString(56269);
 
 
-        public static string AppDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + (StringTable.GetString(62681));
+        public static string AppDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + StringTable.GetString(62681);
 
         public static List<string> PendingFiles = new List<string>();
 
-        public static string StatusMessage = "";
+        public static string ProfileName = "";
 
-        public static string OutputFolder = (StringTable.GetString(62722));
+        public static string OutputFolder = StringTable.GetString(62722);
 
 
-        public static string CultureName = (StringTable.GetString(21515));
+        public static string CultureName = StringTable.GetString(21515);
 
         public static string[] ArgumentList = null;
 
@@ -112,10 +112,10 @@ namespace App.Helpers
         {
             get
             {
-                System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex((StringTable.GetString(55330)));
+                System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(StringTable.GetString(55330));
                 if (regex.IsMatch(FullName))
                 {
-                    return FullName.Substring(0, (regex.Match(FullName).Index)).Trim();
+                    return FullName.Substring(0, regex.Match(FullName).Index).Trim();
                 }
                 else
                 {
@@ -146,7 +146,7 @@ namespace App.Helpers
         {
             get
             {
-                return Path.GetFileName(Application.StartupPath).ToLower().Equals((StringTable.GetString(55341)));
+                return Path.GetFileName(Application.StartupPath).ToLower().Equals(StringTable.GetString(55341));
             }
         }
 
@@ -185,7 +185,7 @@ namespace App.Helpers
             {
                 fileName = fileName.ToLower();
                 FileInfo fileInfo = new FileInfo(fileName);
-                if ((fileInfo.Extension != string.Empty) && (fileInfo.Extension.ToLower() == (StringTable.GetString(45196))))
+                if ((fileInfo.Extension != string.Empty) && (fileInfo.Extension.ToLower() == StringTable.GetString(45196)))
                 {
                     return true;
                 }
@@ -203,12 +203,9 @@ namespace App.Helpers
         /// </summary>
         public static string GetRelativePath(string basePath, string targetPath)
         {
-            string baseText = basePath ;
-            string[] baseParts = baseText.Trim(Path.DirectorySeparatorChar).Split(Path.DirectorySeparatorChar);
+            string[] baseParts = basePath.Trim(Path.DirectorySeparatorChar).Split(Path.DirectorySeparatorChar);
 
-            string targetText = targetPath  ;
-
-            string[] targetParts = targetText.Trim(Path.DirectorySeparatorChar).Split(Path.DirectorySeparatorChar);
+            string[] targetParts = targetPath.Trim(Path.DirectorySeparatorChar).Split(Path.DirectorySeparatorChar);
             int commonCount = 0;
             int index = 0;
             while (index < Math.Min(baseParts.Length, targetParts.Length))
@@ -230,15 +227,15 @@ namespace App.Helpers
                 {
                     result += Path.DirectorySeparatorChar;
                 }
-                result += (StringTable.GetString(55352));
+                result += StringTable.GetString(55352);
                 index++;
             }
 
             // When the base is fully shared, a single prefix stands in for the empty upward part,
             // so the result still starts with a token before the first separator.
-            if ((result.Length == 0))
+            if (result.Length == 0)
             {
-                result = (StringTable.GetString(115));
+                result = StringTable.GetString(115);
             }
 
 
@@ -267,7 +264,7 @@ namespace App.Helpers
             if (message == string.Empty) { return; }
             if (ShellUtilities.ConsoleMode == true)
             {
-                System.Console.WriteLine((Localizer.Translate(message)));
+                System.Console.WriteLine(Localizer.Translate(message));
             }
             else
             {
@@ -279,7 +276,7 @@ namespace App.Helpers
 
         public static void ShowDefaultMessage()
         {
-            ShowMessage(Localizer.Translate((StringTable.GetString(55357))));
+            ShowMessage(Localizer.Translate(StringTable.GetString(55357)));
         }
 
         /// <summary>
@@ -299,7 +296,7 @@ namespace App.Helpers
         /// <param name="e">Exception to show</param>
         public static void ShowError(Exception e)
         {
-            ShowError((StringTable.GetString(36169)), e);
+            ShowError(StringTable.GetString(36169), e);
         }
 
         /// <summary>
@@ -309,11 +306,11 @@ namespace App.Helpers
         {
             if (ShellUtilities.ConsoleMode == true)
             {
-                System.Console.WriteLine((StringTable.GetString(55424))+ message );
+                System.Console.WriteLine(StringTable.GetString(55424)+ message );
             }
             else
             {
-                DialogResult result = MessageBox.Show(message, (StringTable.GetString(36169)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DialogResult result = MessageBox.Show(message, StringTable.GetString(36169), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -325,13 +322,13 @@ namespace App.Helpers
         public static void ShowError(string message, Exception e)
         {
 
-            ShowError(message + (StringTable.GetString(55437)) + e.Message);
+            ShowError(message + StringTable.GetString(55437) + e.Message);
 
         }
 
         public static void ShowError(string message, string details)
         {
-            ShowError(message + (StringTable.GetString(55437)) + details);
+            ShowError(message + StringTable.GetString(55437) + details);
         }
 
 
@@ -373,7 +370,7 @@ namespace App.Helpers
             try
             {
                 Process process = new Process();
-                process.StartInfo.FileName = Application.StartupPath+(StringTable.GetString(21396));
+                process.StartInfo.FileName = Application.StartupPath+StringTable.GetString(21396);
                 process.StartInfo.Arguments = arguments;
                 process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 bool started = process.Start();
@@ -463,16 +460,16 @@ namespace App.Helpers
         /// </summary>
         public static string FormatDecimal(decimal value, int decimals)
         {
-            string format = (StringTable.GetString(55442));
+            string format = StringTable.GetString(55442);
             if (decimals > 0)
             {
-                format += (StringTable.GetString(115));
+                format += StringTable.GetString(115);
             }
             for (int i = 0; i < decimals; i++)
             {
-                format += (StringTable.GetString(109));
+                format += StringTable.GetString(109);
             }
-            return value.ToString(format, new System.Globalization.CultureInfo((StringTable.GetString(21515)))).Replace((StringTable.GetString(112)), (StringTable.GetString(115)));
+            return value.ToString(format, new System.Globalization.CultureInfo(StringTable.GetString(21515))).Replace(StringTable.GetString(112), StringTable.GetString(115));
         }
 
         /// <summary>
@@ -482,22 +479,21 @@ namespace App.Helpers
         /// </summary>
         public static decimal ParseDecimalValue(string text)
         {
-            if (string.IsNullOrEmpty(text)) return ((decimal)0);
-            int separatorIndex = text.LastIndexOf((StringTable.GetString(115)));
+            if (string.IsNullOrEmpty(text)) return 0m;
+            int separatorIndex = text.LastIndexOf(StringTable.GetString(115));
             if (separatorIndex < 0)
             {
-                separatorIndex = text.LastIndexOf((StringTable.GetString(112)));
+                separatorIndex = text.LastIndexOf(StringTable.GetString(112));
             }
             if (separatorIndex < 0)
             {
-                bool multiplyByThousand = false; if (text.ToLower().IndexOf((StringTable.GetString(55447))) >= 0) { multiplyByThousand = true; }
-                string integerText = text;
-                int integerPart = int.Parse(integerText.ToLower().Replace((StringTable.GetString(55447)), ""));
+                bool multiplyByThousand = false; if (text.ToLower().IndexOf(StringTable.GetString(55447)) >= 0) { multiplyByThousand = true; }
+                int integerPart = int.Parse(text.ToLower().Replace(StringTable.GetString(55447), ""));
                 if (multiplyByThousand)
                 {
-                    return (decimal)integerPart * new decimal(1000);
+                    return integerPart * 1000m;
                 }
-                return (decimal)integerPart;
+                return integerPart;
 
             }
             else
@@ -505,27 +501,25 @@ namespace App.Helpers
 
                 bool multiplyByThousand = false;
                 string integerText = text.Substring(0, separatorIndex);
-                if (text.ToLower().IndexOf((StringTable.GetString(55447))) >= 0) { multiplyByThousand = true; }
-                int integerPart = int.Parse(integerText.ToLower().Replace((StringTable.GetString(55447)), ""));
+                if (text.ToLower().IndexOf(StringTable.GetString(55447)) >= 0) { multiplyByThousand = true; }
+                int integerPart = int.Parse(integerText.ToLower().Replace(StringTable.GetString(55447), ""));
 
 
-                string fractionText = text.Substring(separatorIndex + 1, text.Length - separatorIndex - 1).ToLower().Replace((StringTable.GetString(55447)), "");
+                string fractionText = text.Substring(separatorIndex + 1, text.Length - separatorIndex - 1).ToLower().Replace(StringTable.GetString(55447), "");
                 int fractionPart = int.Parse(fractionText);
 
                 // The divisor is 10 raised to the number of fraction digits, so leading zeros are
                 // kept: with fraction text "05", the divisor is 100 and the fraction is 0.05.
-                decimal divisor = new decimal(1);
+                decimal divisor = 1m;
                 for (int i = 0; i < fractionText.Length; i++)
                 {
-                    divisor = divisor * new decimal(10);
+                    divisor = divisor * 10m;
                 }
-                decimal fractionValue = (decimal)fractionPart;
-                decimal fraction = fractionValue / divisor;
-                decimal integerValue = (decimal)integerPart;
-                decimal result = integerValue + fraction;
+                decimal fraction = fractionPart / divisor;
+                decimal result = integerPart + fraction;
                 if (multiplyByThousand)
                 {
-                    result = result * new decimal(1000);
+                    result = result * 1000m;
                 }
                 return result;
             }
@@ -553,12 +547,12 @@ namespace App.Helpers
                     case '[':
                     case ']':
 
-                        builder.Append((StringTable.GetString(37821)))
+                        builder.Append(StringTable.GetString(37821))
                             .Append(current)
-                            .Append((StringTable.GetString(55450)));
+                            .Append(StringTable.GetString(55450));
                         break;
                     case '\'':
-                        builder.Append((StringTable.GetString(55453)));
+                        builder.Append(StringTable.GetString(55453));
                         break;
                     case '&':
                         builder.Append(current);
