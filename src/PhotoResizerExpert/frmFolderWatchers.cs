@@ -35,7 +35,7 @@ namespace PhotoResizerExpert {
         private System.Windows.Forms.ColumnHeader colProfile;
         private System.Windows.Forms.CheckBox chkWatchersStart;
 
-        private bool wasStopped = false;
+        private bool autoStartAtLoad = false;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -82,7 +82,7 @@ namespace PhotoResizerExpert {
             // the order btnSave_Click writes them in.
             for (int i = 0; i < profileList.Length; i++) {
                 ListViewItem lvi = new ListViewItem(folders[i]);
-                ListViewItem.ListViewSubItem s = lvi.SubItems.Add(new ListViewItem.ListViewSubItem(lvi, profileList[i]));
+                lvi.SubItems.Add(new ListViewItem.ListViewSubItem(lvi, profileList[i]));
                 lstWatchers.Items.Add(lvi);
             }
             // A width of -2 sizes each column to fit both its header and its widest entry.
@@ -107,7 +107,7 @@ namespace PhotoResizerExpert {
 
             // Remembers the auto-start state at load so a save can tell whether the user changed
             // it.
-            wasStopped = chkWatchersStart.Checked;
+            autoStartAtLoad = chkWatchersStart.Checked;
 
         }
 
@@ -119,7 +119,7 @@ namespace PhotoResizerExpert {
             }
             ListViewItem lvi = new ListViewItem(txtFolder.Text);
             lvi.SubItems.Add(new ListViewItem.ListViewSubItem(lvi, cboProfiles.Text));
-            ListViewItem i = lstWatchers.Items.Add(lvi);
+            lstWatchers.Items.Add(lvi);
         }
 
         private void btnRemove_Click(object sender, EventArgs e) {
@@ -150,18 +150,16 @@ namespace PhotoResizerExpert {
             for (int i = 0; i < lstWatchers.Items.Count; i++)
                 profiles += lstWatchers.Items[i].SubItems[1].Text + StringsExpert.OR;
 
-            bool result;
-
             // The profile and folder lists are written as separate values under the same key and
             // are only paired again by index when the form loads.
-            result = RegistryHelper.SetValue(StringsExpert.KeyStart, StringsExpert.ParamProfile, profiles);
-            result = RegistryHelper.SetValue(StringsExpert.KeyStart, StringsExpert.ParamStartingFolder, Application.ExecutablePath);
-            result = RegistryHelper.SetValue(StringsExpert.KeyStart, StringsExpert.ParamFolder, folders);
+            RegistryHelper.SetValue(StringsExpert.KeyStart, StringsExpert.ParamProfile, profiles);
+            RegistryHelper.SetValue(StringsExpert.KeyStart, StringsExpert.ParamStartingFolder, Application.ExecutablePath);
+            RegistryHelper.SetValue(StringsExpert.KeyStart, StringsExpert.ParamFolder, folders);
 
             // apply auto-start if the check value is changed
-            if (chkWatchersStart.Checked != wasStopped) {
+            if (chkWatchersStart.Checked != autoStartAtLoad) {
                 string command = StringsExpert.AutoStartCommandPrefix + bool.TrueString + StringsExpert.AutoStartCommandPath + Path.Combine(Application.StartupPath, StringsExpert.AppWatchAndResizeInConfigFolder) + StringsExpert.Quote;
-                bool result1 = ShellUtilities.RunProcessHidden(command);
+                ShellUtilities.RunProcessHidden(command);
             }
 
             // end the previous session to refresh values

@@ -18,13 +18,13 @@ namespace PhotoResizerExpert
         private PictureBox LumBox;
         private System.Windows.Forms.Button cmdCancel;
         private System.Windows.Forms.Button cmdOK;
-        public System.Windows.Forms.Label label3;
+        public System.Windows.Forms.Label lblHue;
         public System.Windows.Forms.Label lblH;
         public System.Windows.Forms.Label lblS;
-        public System.Windows.Forms.Label label4;
-        public System.Windows.Forms.Label label1;
+        public System.Windows.Forms.Label lblSaturation;
+        public System.Windows.Forms.Label lblLightness;
         public System.Windows.Forms.Label lblL;
-        private System.Windows.Forms.Button cmdTest;
+        private System.Windows.Forms.Button cmdReset;
         #endregion
 
         private Image HueImage;
@@ -51,46 +51,45 @@ namespace PhotoResizerExpert
             ResetInputImages();
         }
         /// <summary>
-        /// Takes ownership of bmp0: each step that runs disposes its input, so the caller must use
+        /// Takes ownership of bitmap: each step that runs disposes its input, so the caller must use
         /// only the returned bitmap. If all three sliders are at zero, the same bitmap comes back
         /// untouched.
         /// </summary>
-        protected Bitmap Apply(Bitmap bmp0)
+        protected Bitmap Apply(Bitmap bitmap)
         {
-            float hue;
+            float amount;
             Bitmap result;
             #region Hue
             if (HueArw.Value != 0)
             {
                 // Hue is passed as a fraction of a full turn, e.g. 90 gives 0.25.
-                hue = (float)(HueArw.CurrentValue / 360.0);
-                result = ColorSpace.Hue(bmp0, hue);
-                bmp0.Dispose();
-                bmp0 = null;
-                bmp0 = result;
+                amount = (float)(HueArw.CurrentValue / 360.0);
+                result = ColorSpace.Hue(bitmap, amount);
+                bitmap.Dispose();
+                bitmap = null;
+                bitmap = result;
             }
             #endregion
             #region 饱和度
             if (SatArw.Value != 0)
             {
-                // Saturation is passed as a fraction of 100, e.g. 50 gives 0.5. The variable is
-                // reused, so the name hue does not mean hue here.
-                hue = (float)(SatArw.CurrentValue / 100.0);
-                result = ColorSpace.Saturation(bmp0, hue);
-                bmp0.Dispose();
-                bmp0 = null;
-                bmp0 = result;
+                // Saturation is passed as a fraction of 100, e.g. 50 gives 0.5.
+                amount = (float)(SatArw.CurrentValue / 100.0);
+                result = ColorSpace.Saturation(bitmap, amount);
+                bitmap.Dispose();
+                bitmap = null;
+                bitmap = result;
             }
             #endregion
             #region 亮度
             if (LumArw.Value != 0)
             {
                 // Lightness is passed as a fraction of 100, e.g. -30 gives -0.3.
-                hue = (float)(LumArw.CurrentValue / 100.0);
-                result = ColorSpace.Luminance(bmp0, hue);
-                bmp0.Dispose();
-                bmp0 = null;
-                bmp0 = result;
+                amount = (float)(LumArw.CurrentValue / 100.0);
+                result = ColorSpace.Luminance(bitmap, amount);
+                bitmap.Dispose();
+                bitmap = null;
+                bitmap = result;
             }
             #endregion
 
@@ -98,7 +97,7 @@ namespace PhotoResizerExpert
             // disposed above.
             GC.WaitForPendingFinalizers();
             GC.Collect();
-            return bmp0;
+            return bitmap;
         }
 
         /// <summary>
@@ -111,12 +110,12 @@ namespace PhotoResizerExpert
             LumImage = new Bitmap(ImageSize.Width, ImageSize.Height);
 
             Graphics g = Graphics.FromImage(SatImage);
-            float value = HueArw.CurrentValue;
+            float hue = HueArw.CurrentValue;
             // Always draws 360 one-pixel columns whatever the box width, so the gradient fills the
             // strip only if it is 360 pixels wide.
             for (int i = 0; i < 360; i++)
             {
-                HSL hsl = new HSL(value, i / 360f, 0.5f);
+                HSL hsl = new HSL(hue, i / 360f, 0.5f);
                 using (Pen pen = new Pen(hsl.RGB)) g.DrawLine(pen, i, 0, i, ImageSize.Height);
             }
             g.Dispose();
@@ -132,10 +131,10 @@ namespace PhotoResizerExpert
 
             g = Graphics.FromImage(LumImage);
             // The saturation slider runs from -100 to 100, so this maps it to 0..1, e.g. 0 gives 0.5.
-            float i2 = 0.5f + SatArw.CurrentValue / 200f;
+            float saturation = 0.5f + SatArw.CurrentValue / 200f;
             for (int i = 0; i < 360; i++)
             {
-                HSL hsl = new HSL(value, i2, i / 360f);
+                HSL hsl = new HSL(hue, saturation, i / 360f);
                 using (Pen pen = new Pen(hsl.RGB)) g.DrawLine(pen, i, 0, i, ImageSize.Height);
             }
             g.Dispose();
@@ -224,7 +223,7 @@ namespace PhotoResizerExpert
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmHSL)); this.LumBox = new System.Windows.Forms.PictureBox(); this.SatBox = new System.Windows.Forms.PictureBox(); this.HueBox = new System.Windows.Forms.PictureBox(); this.lblL = new System.Windows.Forms.Label(); this.label1 = new System.Windows.Forms.Label(); this.cmdCancel = new System.Windows.Forms.Button(); this.cmdOK = new System.Windows.Forms.Button(); this.label4 = new System.Windows.Forms.Label(); this.label3 = new System.Windows.Forms.Label(); this.lblS = new System.Windows.Forms.Label(); this.lblH = new System.Windows.Forms.Label(); this.cmdTest = new System.Windows.Forms.Button(); ((System.ComponentModel.ISupportInitialize)(this.LumBox)).BeginInit(); ((System.ComponentModel.ISupportInitialize)(this.SatBox)).BeginInit(); ((System.ComponentModel.ISupportInitialize)(this.HueBox)).BeginInit(); this.SuspendLayout();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmHSL)); this.LumBox = new System.Windows.Forms.PictureBox(); this.SatBox = new System.Windows.Forms.PictureBox(); this.HueBox = new System.Windows.Forms.PictureBox(); this.lblL = new System.Windows.Forms.Label(); this.lblLightness = new System.Windows.Forms.Label(); this.cmdCancel = new System.Windows.Forms.Button(); this.cmdOK = new System.Windows.Forms.Button(); this.lblSaturation = new System.Windows.Forms.Label(); this.lblHue = new System.Windows.Forms.Label(); this.lblS = new System.Windows.Forms.Label(); this.lblH = new System.Windows.Forms.Label(); this.cmdReset = new System.Windows.Forms.Button(); ((System.ComponentModel.ISupportInitialize)(this.LumBox)).BeginInit(); ((System.ComponentModel.ISupportInitialize)(this.SatBox)).BeginInit(); ((System.ComponentModel.ISupportInitialize)(this.HueBox)).BeginInit(); this.SuspendLayout();
             // 
             // LumBox
             // 
@@ -245,9 +244,9 @@ namespace PhotoResizerExpert
             // 
             resources.ApplyResources(this.lblL, "lblL"); this.lblL.BackColor = System.Drawing.Color.Transparent; this.lblL.ForeColor = System.Drawing.Color.DarkBlue; this.lblL.Name = "lblL";
             // 
-            // label1
+            // lblLightness
             // 
-            resources.ApplyResources(this.label1, "label1"); this.label1.BackColor = System.Drawing.Color.Transparent; this.label1.ForeColor = System.Drawing.Color.DarkBlue; this.label1.Name = "label1";
+            resources.ApplyResources(this.lblLightness, "lblLightness"); this.lblLightness.BackColor = System.Drawing.Color.Transparent; this.lblLightness.ForeColor = System.Drawing.Color.DarkBlue; this.lblLightness.Name = "lblLightness";
             // 
             // cmdCancel
             // 
@@ -259,13 +258,13 @@ namespace PhotoResizerExpert
             this.cmdOK.Image = global::App.Helpers.ButtonImages.check; resources.ApplyResources(this.cmdOK, "cmdOK"); this.cmdOK.Name = "cmdOK"; this.cmdOK.UseVisualStyleBackColor = true;
             this.cmdOK.Click += new System.EventHandler(this.OK_Click);
             // 
-            // label4
+            // lblSaturation
             // 
-            resources.ApplyResources(this.label4, "label4"); this.label4.BackColor = System.Drawing.Color.Transparent; this.label4.ForeColor = System.Drawing.Color.DarkBlue; this.label4.Name = "label4";
+            resources.ApplyResources(this.lblSaturation, "lblSaturation"); this.lblSaturation.BackColor = System.Drawing.Color.Transparent; this.lblSaturation.ForeColor = System.Drawing.Color.DarkBlue; this.lblSaturation.Name = "lblSaturation";
             // 
-            // label3
+            // lblHue
             // 
-            resources.ApplyResources(this.label3, "label3"); this.label3.BackColor = System.Drawing.Color.Transparent; this.label3.ForeColor = System.Drawing.Color.DarkBlue; this.label3.Name = "label3";
+            resources.ApplyResources(this.lblHue, "lblHue"); this.lblHue.BackColor = System.Drawing.Color.Transparent; this.lblHue.ForeColor = System.Drawing.Color.DarkBlue; this.lblHue.Name = "lblHue";
             // 
             // lblS
             // 
@@ -275,24 +274,24 @@ namespace PhotoResizerExpert
             // 
             resources.ApplyResources(this.lblH, "lblH"); this.lblH.BackColor = System.Drawing.Color.Transparent; this.lblH.ForeColor = System.Drawing.Color.DarkBlue; this.lblH.Name = "lblH";
             // 
-            // cmdTest
+            // cmdReset
             // 
-            resources.ApplyResources(this.cmdTest, "cmdTest"); this.cmdTest.Name = "cmdTest"; this.cmdTest.UseVisualStyleBackColor = true;
-            this.cmdTest.Click += new System.EventHandler(this.cmdTest_Click);
+            resources.ApplyResources(this.cmdReset, "cmdReset"); this.cmdReset.Name = "cmdReset"; this.cmdReset.UseVisualStyleBackColor = true;
+            this.cmdReset.Click += new System.EventHandler(this.cmdReset_Click);
             // 
             // frmHSL
             // 
             resources.ApplyResources(this, "$this");
-            this.Controls.Add(this.cmdTest);
+            this.Controls.Add(this.cmdReset);
             this.Controls.Add(this.LumBox);
             this.Controls.Add(this.SatBox);
             this.Controls.Add(this.HueBox);
             this.Controls.Add(this.lblL);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblLightness);
             this.Controls.Add(this.cmdCancel);
             this.Controls.Add(this.cmdOK);
-            this.Controls.Add(this.label4);
-            this.Controls.Add(this.label3);
+            this.Controls.Add(this.lblSaturation);
+            this.Controls.Add(this.lblHue);
             this.Controls.Add(this.lblS);
             this.Controls.Add(this.lblH); this.MaximizeBox = false; this.MinimizeBox = false;
             this.Name = "frmHSL";
@@ -301,9 +300,9 @@ namespace PhotoResizerExpert
 
         }
 
-        private void cmdTest_Click(object sender, EventArgs e)
+        private void cmdReset_Click(object sender, EventArgs e)
         {
-            // Zeroes all three sliders. This is the dialog's reset action.
+            // Zeroes all three sliders.
             HueArw.CurrentValue = 0;
             LumArw.CurrentValue = 0;
             SatArw.CurrentValue = 0;

@@ -9,9 +9,9 @@ namespace PhotoResizerExpert
 {
 	public class frmRedGreenBlue : CustomForm
 	{
-		public Label label5;
-		public Label label4;
-		public Label label3;
+		public Label lblBlue;
+		public Label lblGreen;
+		public Label lblRed;
 		public Label lblBlueValue;
 		public TrackBar trcBlue;
 		public Label lblGreenValue;
@@ -81,9 +81,9 @@ namespace PhotoResizerExpert
 		private void InitializeComponent()
 		{
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(frmRedGreenBlue));
-			this.label5 = new Label();
-			this.label4 = new Label();
-			this.label3 = new Label();
+			this.lblBlue = new Label();
+			this.lblGreen = new Label();
+			this.lblRed = new Label();
 			this.lblBlueValue = new Label();
 			this.trcBlue = new TrackBar();
 			this.lblGreenValue = new Label();
@@ -97,18 +97,18 @@ namespace PhotoResizerExpert
 			((ISupportInitialize)this.trcGreen).BeginInit();
 			((ISupportInitialize)this.trcRed).BeginInit();
 			this.SuspendLayout();
-			resources.ApplyResources(this.label5, StringTable.Get(13802));
-			this.label5.BackColor = Color.Transparent;
-			this.label5.ForeColor = Color.DarkBlue;
-			this.label5.Name = StringTable.Get(13802);
-			resources.ApplyResources(this.label4, StringTable.Get(13724));
-			this.label4.BackColor = Color.Transparent;
-			this.label4.ForeColor = Color.Green;
-			this.label4.Name = StringTable.Get(13724);
-			resources.ApplyResources(this.label3, StringTable.Get(13594));
-			this.label3.BackColor = Color.Transparent;
-			this.label3.ForeColor = Color.Red;
-			this.label3.Name = StringTable.Get(13594);
+			resources.ApplyResources(this.lblBlue, StringTable.Get(13802));
+			this.lblBlue.BackColor = Color.Transparent;
+			this.lblBlue.ForeColor = Color.DarkBlue;
+			this.lblBlue.Name = StringTable.Get(13802);
+			resources.ApplyResources(this.lblGreen, StringTable.Get(13724));
+			this.lblGreen.BackColor = Color.Transparent;
+			this.lblGreen.ForeColor = Color.Green;
+			this.lblGreen.Name = StringTable.Get(13724);
+			resources.ApplyResources(this.lblRed, StringTable.Get(13594));
+			this.lblRed.BackColor = Color.Transparent;
+			this.lblRed.ForeColor = Color.Red;
+			this.lblRed.Name = StringTable.Get(13594);
 			resources.ApplyResources(this.lblBlueValue, StringTable.Get(49738));
 			this.lblBlueValue.BackColor = Color.Transparent;
 			this.lblBlueValue.ForeColor = Color.DarkBlue;
@@ -157,9 +157,9 @@ namespace PhotoResizerExpert
 			this.Controls.Add(this.cmdReset);
 			this.Controls.Add(this.cmdCancel);
 			this.Controls.Add(this.cmdOK);
-			this.Controls.Add(this.label5);
-			this.Controls.Add(this.label4);
-			this.Controls.Add(this.label3);
+			this.Controls.Add(this.lblBlue);
+			this.Controls.Add(this.lblGreen);
+			this.Controls.Add(this.lblRed);
 			this.Controls.Add(this.lblBlueValue);
 			this.Controls.Add(this.trcBlue);
 			this.Controls.Add(this.lblGreenValue);

@@ -25,7 +25,7 @@ namespace PhotoResizerExpert
             this.tbReplaceColor = new System.Windows.Forms.TrackBar();
             this.lblThresholdCaption = new System.Windows.Forms.Label();
             this.lblReplaceColorThreshold = new System.Windows.Forms.Label();
-            this.lblLocalColor = new System.Windows.Forms.Label();
+            this.lblFromColorCaption = new System.Windows.Forms.Label();
             this.lblToColorCaption = new System.Windows.Forms.Label();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnOK = new System.Windows.Forms.Button();
@@ -93,12 +93,12 @@ namespace PhotoResizerExpert
             this.lblReplaceColorThreshold.ForeColor = System.Drawing.Color.DarkBlue;
             this.lblReplaceColorThreshold.Name = "lblReplaceColorThreshold";
             // 
-            // lblLocalColor
+            // lblFromColorCaption
             // 
-            resources.ApplyResources(this.lblLocalColor, "lblLocalColor");
-            this.lblLocalColor.BackColor = System.Drawing.Color.Transparent;
-            this.lblLocalColor.ForeColor = System.Drawing.Color.DarkBlue;
-            this.lblLocalColor.Name = "lblLocalColor";
+            resources.ApplyResources(this.lblFromColorCaption, "lblFromColorCaption");
+            this.lblFromColorCaption.BackColor = System.Drawing.Color.Transparent;
+            this.lblFromColorCaption.ForeColor = System.Drawing.Color.DarkBlue;
+            this.lblFromColorCaption.Name = "lblFromColorCaption";
             // 
             // lblToColorCaption
             // 
@@ -171,7 +171,7 @@ namespace PhotoResizerExpert
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.lblToColorCaption);
-            this.Controls.Add(this.lblLocalColor);
+            this.Controls.Add(this.lblFromColorCaption);
             this.Controls.Add(this.lblReplaceColorThreshold);
             this.Controls.Add(this.lblThresholdCaption);
             this.Controls.Add(this.tbReplaceColor);
@@ -193,7 +193,7 @@ namespace PhotoResizerExpert
         private System.Windows.Forms.Button btnToColor;
         private System.Windows.Forms.Label lblThresholdCaption;
         private System.Windows.Forms.Label lblReplaceColorThreshold;
-        private System.Windows.Forms.Label lblLocalColor;
+        private System.Windows.Forms.Label lblFromColorCaption;
         private System.Windows.Forms.Label lblToColorCaption;
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Button btnOK;

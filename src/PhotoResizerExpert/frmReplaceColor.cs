@@ -20,10 +20,10 @@ namespace PhotoResizerExpert
            
         }
 
-        public frmReplaceColor(bool _forPickColorOnly):this()
+        public frmReplaceColor(bool forPickColorOnly):this()
         {
-            this._forPickColorOnly = _forPickColorOnly;
-            if (_forPickColorOnly == true)
+            this._forPickColorOnly = forPickColorOnly;
+            if (forPickColorOnly == true)
             {
                 // This hides every top-level control and then shows again only the picked colour,
                 // its description, its copy button, and OK and Cancel.
@@ -31,9 +31,9 @@ namespace PhotoResizerExpert
                     ctrl.Visible = false;
                 this.btnCancel.Visible = true;
                 this.btnOK.Visible = true;
-                this.lblLocalColor.Visible = true;;
+                this.lblFromColorCaption.Visible = true;
                 this.lblFromColor.Visible = true;
-                this.lblHex1.Visible = true;;
+                this.lblHex1.Visible = true;
                 this.btnCopyHexCode1.Visible = true;
 
             }

@@ -1,8 +1,7 @@
 namespace PhotoResizerExpert
 {
     /// <summary>
-    /// A modal dialog with a text and a close button; nothing says more of it, so it is the about
-    /// dialog's text and button.
+    /// A modal dialog with a text and a close button: the about dialog's text and button.
     /// </summary>
     public class frmWellaro : frmAbout
     {
