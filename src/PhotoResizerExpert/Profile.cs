@@ -32,7 +32,7 @@ namespace PhotoResizerExpert
             string baseDir = ProfileDefaults.ProfilesFolder;
             if (!Directory.Exists(baseDir))
             {
-                DirectoryInfo di = Directory.CreateDirectory(baseDir);
+                Directory.CreateDirectory(baseDir);
             }
             string[] files = Directory.GetFiles(baseDir);
             List<string> ret = new List<string>();

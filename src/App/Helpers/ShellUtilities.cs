@@ -135,10 +135,10 @@ namespace App.Helpers
                 PhotoResizerExpert.Properties.Settings.Default.Save();
             if (Directory.Exists(AppDataFolder) == false)
             {
-                DirectoryInfo createdFolder = Directory.CreateDirectory(AppDataFolder);
+                Directory.CreateDirectory(AppDataFolder);
             }
 
-            string tempFile = Path.GetTempFileName();
+            Path.GetTempFileName();
 
         }
 
@@ -268,7 +268,7 @@ namespace App.Helpers
             }
             else
             {
-                DialogResult result = MessageBox.Show(Localizer.Translate(message));
+                MessageBox.Show(Localizer.Translate(message));
             }
 
         }
@@ -310,7 +310,7 @@ namespace App.Helpers
             }
             else
             {
-                DialogResult result = MessageBox.Show(message, StringTable.GetString(36169), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(message, StringTable.GetString(36169), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -373,7 +373,7 @@ namespace App.Helpers
                 process.StartInfo.FileName = Application.StartupPath+StringTable.GetString(21396);
                 process.StartInfo.Arguments = arguments;
                 process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-                bool started = process.Start();
+                process.Start();
 
                 // This is a short pause before polling; the loop afterwards spins without sleeping
                 // until exit.
